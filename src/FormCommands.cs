@@ -1,0 +1,1047 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Text;
+using System.Drawing.Printing;
+
+namespace BRITETO.Printer
+{
+	public class FormCommands : System.Windows.Forms.Form
+	{
+		private BRITETO.Printer.BasePrinter M_Printer;
+		private BRITETO.Printer.PrinterGDS M_PrinterGDS;
+		private BRITETO.Printer.Command_Key M_CommandKey;
+		public void SetPrinter(BRITETO.Printer.BasePrinter tmpfPrint)
+		{
+			M_Printer = tmpfPrint;
+			M_CommandKey = new BRITETO.Printer.Command_Key(tmpfPrint);
+			M_PrinterGDS = new BRITETO.Printer.PrinterGDS(tmpfPrint);
+		}
+		
+		private void mitemCmds_Click(object sender, System.EventArgs e)
+		{
+
+		}
+
+		private void ShowGFrmCommands_Click(object sender, System.EventArgs e)
+		{
+			
+		}
+		
+		public FormCommands()
+		{
+			// The InitializeComponent() call is required for Windows Forms designer support.
+			InitializeComponent();
+		}
+
+		#region Dispose
+
+		/// <summary>
+		/// Clean up any resources being used
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#endregion
+		
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.pnlTool = new System.Windows.Forms.Panel();
+			this.tabcA = new System.Windows.Forms.TabControl();
+			this.tabpA = new System.Windows.Forms.TabPage();
+			this.cmbIKeySavePara = new System.Windows.Forms.ComboBox();
+			this.txtLbl_IKeySavePara = new System.Windows.Forms.TextBox();
+			this.cmbIKeyUnlockPara = new System.Windows.Forms.ComboBox();
+			this.txtLbl_IKeyUnlockPara = new System.Windows.Forms.TextBox();
+			this.edtIKeyK01 = new System.Windows.Forms.ComboBox();
+			this.btnGetKeyFromIKeyCmdHexStr = new System.Windows.Forms.Button();
+			this.cmbIKeyCmdHexStr = new System.Windows.Forms.ComboBox();
+			this.txtLbl_IKeyCmdHexStr = new System.Windows.Forms.TextBox();
+			this.cmbIKeyV01 = new System.Windows.Forms.ComboBox();
+			this.txtLbl_IKeyV01 = new System.Windows.Forms.TextBox();
+			this.cmbIKeyArea = new System.Windows.Forms.ComboBox();
+			this.txtLbl_IKeyArea = new System.Windows.Forms.TextBox();
+			this.cmbIntKeyValueType = new System.Windows.Forms.ComboBox();
+			this.txtLbl_IntKeyValueType = new System.Windows.Forms.TextBox();
+			this.txtTip2_IntKey = new System.Windows.Forms.TextBox();
+			this.btnSetIntKey = new System.Windows.Forms.Button();
+			this.btnGetIntKey = new System.Windows.Forms.Button();
+			this.cmbIntKey = new System.Windows.Forms.ComboBox();
+			this.txtLbl_IntKey = new System.Windows.Forms.TextBox();
+			this.tabpB = new System.Windows.Forms.TabPage();
+			this.tabcSKey = new System.Windows.Forms.TabControl();
+			this.tabpSKeyNormal = new System.Windows.Forms.TabPage();
+			this.tabpSKeySpecial = new System.Windows.Forms.TabPage();
+			this.txtLbl_ManuId = new System.Windows.Forms.TextBox();
+			this.txtManuId = new System.Windows.Forms.TextBox();
+			this.btnSetManuId = new System.Windows.Forms.Button();
+			this.tabpC = new System.Windows.Forms.TabPage();
+			this.btnGetManuId = new System.Windows.Forms.Button();
+			this.tabcA.SuspendLayout();
+			this.tabpA.SuspendLayout();
+			this.tabpB.SuspendLayout();
+			this.tabcSKey.SuspendLayout();
+			this.tabpSKeySpecial.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// pnlTool
+			// 
+			this.pnlTool.AutoScroll = true;
+			this.pnlTool.Location = new System.Drawing.Point(8, 8);
+			this.pnlTool.Name = "pnlTool";
+			this.pnlTool.Size = new System.Drawing.Size(1003, 48);
+			this.pnlTool.TabIndex = 0;
+			// 
+			// tabcA
+			// 
+			this.tabcA.Controls.Add(this.tabpA);
+			this.tabcA.Controls.Add(this.tabpB);
+			this.tabcA.Controls.Add(this.tabpC);
+			this.tabcA.Location = new System.Drawing.Point(10, 63);
+			this.tabcA.Name = "tabcA";
+			this.tabcA.SelectedIndex = 0;
+			this.tabcA.Size = new System.Drawing.Size(1000, 300);
+			this.tabcA.TabIndex = 1;
+			// 
+			// tabpA
+			// 
+			this.tabpA.Controls.Add(this.cmbIKeySavePara);
+			this.tabpA.Controls.Add(this.txtLbl_IKeySavePara);
+			this.tabpA.Controls.Add(this.cmbIKeyUnlockPara);
+			this.tabpA.Controls.Add(this.txtLbl_IKeyUnlockPara);
+			this.tabpA.Controls.Add(this.edtIKeyK01);
+			this.tabpA.Controls.Add(this.btnGetKeyFromIKeyCmdHexStr);
+			this.tabpA.Controls.Add(this.cmbIKeyCmdHexStr);
+			this.tabpA.Controls.Add(this.txtLbl_IKeyCmdHexStr);
+			this.tabpA.Controls.Add(this.cmbIKeyV01);
+			this.tabpA.Controls.Add(this.txtLbl_IKeyV01);
+			this.tabpA.Controls.Add(this.cmbIKeyArea);
+			this.tabpA.Controls.Add(this.txtLbl_IKeyArea);
+			this.tabpA.Controls.Add(this.cmbIntKeyValueType);
+			this.tabpA.Controls.Add(this.txtLbl_IntKeyValueType);
+			this.tabpA.Controls.Add(this.txtTip2_IntKey);
+			this.tabpA.Controls.Add(this.btnSetIntKey);
+			this.tabpA.Controls.Add(this.btnGetIntKey);
+			this.tabpA.Controls.Add(this.cmbIntKey);
+			this.tabpA.Controls.Add(this.txtLbl_IntKey);
+			this.tabpA.Location = new System.Drawing.Point(4, 22);
+			this.tabpA.Name = "tabpA";
+			this.tabpA.Padding = new System.Windows.Forms.Padding(3);
+			this.tabpA.Size = new System.Drawing.Size(992, 274);
+			this.tabpA.TabIndex = 0;
+			this.tabpA.Text = "整数健值";
+			this.tabpA.UseVisualStyleBackColor = true;
+			// 
+			// cmbIKeySavePara
+			// 
+			this.cmbIKeySavePara.FormattingEnabled = true;
+			this.cmbIKeySavePara.Location = new System.Drawing.Point(231, 183);
+			this.cmbIKeySavePara.Name = "cmbIKeySavePara";
+			this.cmbIKeySavePara.Size = new System.Drawing.Size(234, 20);
+			this.cmbIKeySavePara.TabIndex = 71;
+			// 
+			// txtLbl_IKeySavePara
+			// 
+			this.txtLbl_IKeySavePara.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_IKeySavePara.Location = new System.Drawing.Point(6, 183);
+			this.txtLbl_IKeySavePara.Name = "txtLbl_IKeySavePara";
+			this.txtLbl_IKeySavePara.Size = new System.Drawing.Size(219, 21);
+			this.txtLbl_IKeySavePara.TabIndex = 70;
+			this.txtLbl_IKeySavePara.Text = "是否下发保存指令：";
+			// 
+			// cmbIKeyUnlockPara
+			// 
+			this.cmbIKeyUnlockPara.FormattingEnabled = true;
+			this.cmbIKeyUnlockPara.Location = new System.Drawing.Point(231, 157);
+			this.cmbIKeyUnlockPara.Name = "cmbIKeyUnlockPara";
+			this.cmbIKeyUnlockPara.Size = new System.Drawing.Size(234, 20);
+			this.cmbIKeyUnlockPara.TabIndex = 69;
+			// 
+			// txtLbl_IKeyUnlockPara
+			// 
+			this.txtLbl_IKeyUnlockPara.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_IKeyUnlockPara.Location = new System.Drawing.Point(6, 157);
+			this.txtLbl_IKeyUnlockPara.Name = "txtLbl_IKeyUnlockPara";
+			this.txtLbl_IKeyUnlockPara.Size = new System.Drawing.Size(219, 21);
+			this.txtLbl_IKeyUnlockPara.TabIndex = 68;
+			this.txtLbl_IKeyUnlockPara.Text = "是否下发解锁指令：";
+			// 
+			// edtIKeyK01
+			// 
+			this.edtIKeyK01.FormattingEnabled = true;
+			this.edtIKeyK01.Location = new System.Drawing.Point(231, 37);
+			this.edtIKeyK01.Name = "edtIKeyK01";
+			this.edtIKeyK01.Size = new System.Drawing.Size(234, 20);
+			this.edtIKeyK01.TabIndex = 67;
+			// 
+			// btnGetKeyFromIKeyCmdHexStr
+			// 
+			this.btnGetKeyFromIKeyCmdHexStr.Location = new System.Drawing.Point(941, 244);
+			this.btnGetKeyFromIKeyCmdHexStr.Name = "btnGetKeyFromIKeyCmdHexStr";
+			this.btnGetKeyFromIKeyCmdHexStr.Size = new System.Drawing.Size(44, 23);
+			this.btnGetKeyFromIKeyCmdHexStr.TabIndex = 66;
+			this.btnGetKeyFromIKeyCmdHexStr.Text = "GIKF";
+			this.btnGetKeyFromIKeyCmdHexStr.UseVisualStyleBackColor = true;
+			this.btnGetKeyFromIKeyCmdHexStr.Click += new System.EventHandler(this.btnGetKeyFromIKeyCmdHexStr_Click);
+			// 
+			// cmbIKeyCmdHexStr
+			// 
+			this.cmbIKeyCmdHexStr.FormattingEnabled = true;
+			this.cmbIKeyCmdHexStr.Location = new System.Drawing.Point(230, 246);
+			this.cmbIKeyCmdHexStr.Name = "cmbIKeyCmdHexStr";
+			this.cmbIKeyCmdHexStr.Size = new System.Drawing.Size(705, 20);
+			this.cmbIKeyCmdHexStr.TabIndex = 65;
+			// 
+			// txtLbl_IKeyCmdHexStr
+			// 
+			this.txtLbl_IKeyCmdHexStr.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_IKeyCmdHexStr.Location = new System.Drawing.Point(6, 246);
+			this.txtLbl_IKeyCmdHexStr.Name = "txtLbl_IKeyCmdHexStr";
+			this.txtLbl_IKeyCmdHexStr.Size = new System.Drawing.Size(195, 21);
+			this.txtLbl_IKeyCmdHexStr.TabIndex = 64;
+			this.txtLbl_IKeyCmdHexStr.Text = "整数健值读取指令(十六进制形式)：";
+			// 
+			// cmbIKeyV01
+			// 
+			this.cmbIKeyV01.FormattingEnabled = true;
+			this.cmbIKeyV01.Location = new System.Drawing.Point(231, 127);
+			this.cmbIKeyV01.Name = "cmbIKeyV01";
+			this.cmbIKeyV01.Size = new System.Drawing.Size(234, 20);
+			this.cmbIKeyV01.TabIndex = 63;
+			// 
+			// txtLbl_IKeyV01
+			// 
+			this.txtLbl_IKeyV01.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_IKeyV01.Location = new System.Drawing.Point(6, 127);
+			this.txtLbl_IKeyV01.Name = "txtLbl_IKeyV01";
+			this.txtLbl_IKeyV01.Size = new System.Drawing.Size(219, 21);
+			this.txtLbl_IKeyV01.TabIndex = 62;
+			this.txtLbl_IKeyV01.Text = "值：";
+			// 
+			// cmbIKeyArea
+			// 
+			this.cmbIKeyArea.FormattingEnabled = true;
+			this.cmbIKeyArea.Location = new System.Drawing.Point(231, 98);
+			this.cmbIKeyArea.Name = "cmbIKeyArea";
+			this.cmbIKeyArea.Size = new System.Drawing.Size(234, 20);
+			this.cmbIKeyArea.TabIndex = 61;
+			// 
+			// txtLbl_IKeyArea
+			// 
+			this.txtLbl_IKeyArea.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_IKeyArea.Location = new System.Drawing.Point(6, 98);
+			this.txtLbl_IKeyArea.Name = "txtLbl_IKeyArea";
+			this.txtLbl_IKeyArea.Size = new System.Drawing.Size(219, 21);
+			this.txtLbl_IKeyArea.TabIndex = 60;
+			this.txtLbl_IKeyArea.Text = "区：";
+			// 
+			// cmbIntKeyValueType
+			// 
+			this.cmbIntKeyValueType.FormattingEnabled = true;
+			this.cmbIntKeyValueType.Location = new System.Drawing.Point(232, 70);
+			this.cmbIntKeyValueType.Name = "cmbIntKeyValueType";
+			this.cmbIntKeyValueType.Size = new System.Drawing.Size(234, 20);
+			this.cmbIntKeyValueType.TabIndex = 59;
+			// 
+			// txtLbl_IntKeyValueType
+			// 
+			this.txtLbl_IntKeyValueType.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_IntKeyValueType.Location = new System.Drawing.Point(7, 70);
+			this.txtLbl_IntKeyValueType.Name = "txtLbl_IntKeyValueType";
+			this.txtLbl_IntKeyValueType.Size = new System.Drawing.Size(219, 21);
+			this.txtLbl_IntKeyValueType.TabIndex = 58;
+			this.txtLbl_IntKeyValueType.Text = "指令类型：";
+			// 
+			// txtTip2_IntKey
+			// 
+			this.txtTip2_IntKey.BackColor = System.Drawing.SystemColors.Control;
+			this.txtTip2_IntKey.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Italic);
+			this.txtTip2_IntKey.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+			this.txtTip2_IntKey.Location = new System.Drawing.Point(776, 36);
+			this.txtTip2_IntKey.Name = "txtTip2_IntKey";
+			this.txtTip2_IntKey.ReadOnly = true;
+			this.txtTip2_IntKey.Size = new System.Drawing.Size(209, 21);
+			this.txtTip2_IntKey.TabIndex = 57;
+			this.txtTip2_IntKey.Text = "x 此机型支持读取，不支持设置";
+			// 
+			// btnSetIntKey
+			// 
+			this.btnSetIntKey.Location = new System.Drawing.Point(622, 35);
+			this.btnSetIntKey.Name = "btnSetIntKey";
+			this.btnSetIntKey.Size = new System.Drawing.Size(150, 23);
+			this.btnSetIntKey.TabIndex = 56;
+			this.btnSetIntKey.Text = "x设置";
+			this.btnSetIntKey.UseVisualStyleBackColor = true;
+			this.btnSetIntKey.Click += new System.EventHandler(this.btnSetIntKey_Click);
+			// 
+			// btnGetIntKey
+			// 
+			this.btnGetIntKey.Location = new System.Drawing.Point(471, 35);
+			this.btnGetIntKey.Name = "btnGetIntKey";
+			this.btnGetIntKey.Size = new System.Drawing.Size(150, 23);
+			this.btnGetIntKey.TabIndex = 55;
+			this.btnGetIntKey.Text = "x读取";
+			this.btnGetIntKey.UseVisualStyleBackColor = true;
+			this.btnGetIntKey.Click += new System.EventHandler(this.btnGetIntKey_Click);
+			// 
+			// cmbIntKey
+			// 
+			this.cmbIntKey.FormattingEnabled = true;
+			this.cmbIntKey.Location = new System.Drawing.Point(70, 9);
+			this.cmbIntKey.Name = "cmbIntKey";
+			this.cmbIntKey.Size = new System.Drawing.Size(913, 20);
+			this.cmbIntKey.TabIndex = 54;
+			this.cmbIntKey.SelectedIndexChanged += new System.EventHandler(this.cmbIntKey_SelectedIndexChanged);
+			// 
+			// txtLbl_IntKey
+			// 
+			this.txtLbl_IntKey.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_IntKey.Location = new System.Drawing.Point(7, 9);
+			this.txtLbl_IntKey.Name = "txtLbl_IntKey";
+			this.txtLbl_IntKey.Size = new System.Drawing.Size(59, 21);
+			this.txtLbl_IntKey.TabIndex = 53;
+			this.txtLbl_IntKey.Text = "整数健值：";
+			// 
+			// tabpB
+			// 
+			this.tabpB.Controls.Add(this.tabcSKey);
+			this.tabpB.Location = new System.Drawing.Point(4, 22);
+			this.tabpB.Name = "tabpB";
+			this.tabpB.Padding = new System.Windows.Forms.Padding(3);
+			this.tabpB.Size = new System.Drawing.Size(992, 274);
+			this.tabpB.TabIndex = 1;
+			this.tabpB.Text = "2";
+			this.tabpB.UseVisualStyleBackColor = true;
+			// 
+			// tabcSKey
+			// 
+			this.tabcSKey.Controls.Add(this.tabpSKeyNormal);
+			this.tabcSKey.Controls.Add(this.tabpSKeySpecial);
+			this.tabcSKey.Location = new System.Drawing.Point(3, 6);
+			this.tabcSKey.Name = "tabcSKey";
+			this.tabcSKey.SelectedIndex = 0;
+			this.tabcSKey.Size = new System.Drawing.Size(984, 263);
+			this.tabcSKey.TabIndex = 0;
+			// 
+			// tabpSKeyNormal
+			// 
+			this.tabpSKeyNormal.Location = new System.Drawing.Point(4, 22);
+			this.tabpSKeyNormal.Name = "tabpSKeyNormal";
+			this.tabpSKeyNormal.Padding = new System.Windows.Forms.Padding(3);
+			this.tabpSKeyNormal.Size = new System.Drawing.Size(976, 237);
+			this.tabpSKeyNormal.TabIndex = 0;
+			this.tabpSKeyNormal.Text = "SKey";
+			this.tabpSKeyNormal.UseVisualStyleBackColor = true;
+			// 
+			// tabpSKeySpecial
+			// 
+			this.tabpSKeySpecial.Controls.Add(this.btnGetManuId);
+			this.tabpSKeySpecial.Controls.Add(this.txtLbl_ManuId);
+			this.tabpSKeySpecial.Controls.Add(this.txtManuId);
+			this.tabpSKeySpecial.Controls.Add(this.btnSetManuId);
+			this.tabpSKeySpecial.Location = new System.Drawing.Point(4, 22);
+			this.tabpSKeySpecial.Name = "tabpSKeySpecial";
+			this.tabpSKeySpecial.Padding = new System.Windows.Forms.Padding(3);
+			this.tabpSKeySpecial.Size = new System.Drawing.Size(976, 237);
+			this.tabpSKeySpecial.TabIndex = 1;
+			this.tabpSKeySpecial.Text = "Special";
+			this.tabpSKeySpecial.UseVisualStyleBackColor = true;
+			// 
+			// txtLbl_ManuId
+			// 
+			this.txtLbl_ManuId.BackColor = System.Drawing.SystemColors.Control;
+			this.txtLbl_ManuId.Location = new System.Drawing.Point(6, 6);
+			this.txtLbl_ManuId.Name = "txtLbl_ManuId";
+			this.txtLbl_ManuId.Size = new System.Drawing.Size(219, 21);
+			this.txtLbl_ManuId.TabIndex = 59;
+			this.txtLbl_ManuId.Text = "ManuId：";
+			// 
+			// txtManuId
+			// 
+			this.txtManuId.Location = new System.Drawing.Point(231, 7);
+			this.txtManuId.Name = "txtManuId";
+			this.txtManuId.Size = new System.Drawing.Size(100, 21);
+			this.txtManuId.TabIndex = 1;
+			// 
+			// btnSetManuId
+			// 
+			this.btnSetManuId.Location = new System.Drawing.Point(337, 6);
+			this.btnSetManuId.Name = "btnSetManuId";
+			this.btnSetManuId.Size = new System.Drawing.Size(99, 23);
+			this.btnSetManuId.TabIndex = 0;
+			this.btnSetManuId.Text = "Set - ManuId";
+			this.btnSetManuId.UseVisualStyleBackColor = true;
+			this.btnSetManuId.Click += new System.EventHandler(this.btnSetManuId_Click);
+			// 
+			// tabpC
+			// 
+			this.tabpC.Location = new System.Drawing.Point(4, 22);
+			this.tabpC.Name = "tabpC";
+			this.tabpC.Padding = new System.Windows.Forms.Padding(3);
+			this.tabpC.Size = new System.Drawing.Size(992, 274);
+			this.tabpC.TabIndex = 2;
+			this.tabpC.Text = "3";
+			this.tabpC.UseVisualStyleBackColor = true;
+			// 
+			// btnGetManuId
+			// 
+			this.btnGetManuId.Location = new System.Drawing.Point(442, 7);
+			this.btnGetManuId.Name = "btnGetManuId";
+			this.btnGetManuId.Size = new System.Drawing.Size(99, 23);
+			this.btnGetManuId.TabIndex = 60;
+			this.btnGetManuId.Text = "Get- ManuId";
+			this.btnGetManuId.UseVisualStyleBackColor = true;
+			this.btnGetManuId.Click += new System.EventHandler(this.btnGetManuId_Click);
+			// 
+			// FormCommands
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(1016, 364);
+			this.Controls.Add(this.tabcA);
+			this.Controls.Add(this.pnlTool);
+			this.Name = "FormCommands";
+			this.Text = "FormCommands";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCommands_FormClosing);
+			this.Load += new System.EventHandler(this.FormCommands_Load);
+			this.tabcA.ResumeLayout(false);
+			this.tabpA.ResumeLayout(false);
+			this.tabpA.PerformLayout();
+			this.tabpB.ResumeLayout(false);
+			this.tabcSKey.ResumeLayout(false);
+			this.tabpSKeySpecial.ResumeLayout(false);
+			this.tabpSKeySpecial.PerformLayout();
+			this.ResumeLayout(false);
+
+		}
+        
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.Panel pnlTool;
+		private System.Windows.Forms.TabControl tabcA;
+		private System.Windows.Forms.TabPage tabpA;
+		private System.Windows.Forms.TabPage tabpB;
+		private System.Windows.Forms.TextBox txtTip2_IntKey;
+		private System.Windows.Forms.Button btnSetIntKey;
+		private System.Windows.Forms.Button btnGetIntKey;
+		private System.Windows.Forms.ComboBox cmbIntKey;
+		private System.Windows.Forms.TextBox txtLbl_IntKey;
+		private System.Windows.Forms.ComboBox cmbIntKeyValueType;
+		private System.Windows.Forms.TextBox txtLbl_IntKeyValueType;
+		private System.Windows.Forms.ComboBox cmbIKeyArea;
+		private System.Windows.Forms.TextBox txtLbl_IKeyArea;
+		private System.Windows.Forms.ComboBox cmbIKeyV01;
+		private System.Windows.Forms.TextBox txtLbl_IKeyV01;
+		private System.Windows.Forms.ComboBox cmbIKeyCmdHexStr;
+		private System.Windows.Forms.TextBox txtLbl_IKeyCmdHexStr;
+		private System.Windows.Forms.Button btnGetKeyFromIKeyCmdHexStr;
+		private System.Windows.Forms.ComboBox edtIKeyK01;
+		private System.Windows.Forms.ComboBox cmbIKeyUnlockPara;
+		private System.Windows.Forms.TextBox txtLbl_IKeyUnlockPara;
+		private System.Windows.Forms.ComboBox cmbIKeySavePara;
+		private System.Windows.Forms.TextBox txtLbl_IKeySavePara;
+		private System.Windows.Forms.TabControl tabcSKey;
+		private System.Windows.Forms.TabPage tabpSKeyNormal;
+		private System.Windows.Forms.TabPage tabpSKeySpecial;
+		private System.Windows.Forms.TabPage tabpC;
+		private System.Windows.Forms.TextBox txtManuId;
+		private System.Windows.Forms.Button btnSetManuId;
+		private System.Windows.Forms.TextBox txtLbl_ManuId;
+		private System.Windows.Forms.Button btnGetManuId;
+		#endregion
+		private void Action_DoRead_IntKey(BRITETO.Printer.BasePrinter tmpfBritetoObj, BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj, BRITETO.Printer.Command_Key tmpfCommandKey)
+		{
+			if (tmpfBritetoObj == null)
+			{
+				return ;
+			}
+			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort_22kk01ki0064 = false;
+			try
+			{
+				try
+				{
+					if (!tmpIsOpenPort_22kk01ki0064)
+					{
+						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpfBritetoObj.OpenPort();
+					}
+					
+					bool tmpIsErrOcc_22kk01ki0050 = false;
+					int tmpvIdx_22kk01ki0050 = 0;
+					string tmpvValueType_22kk01ki0050 = "";
+					string tmpS1_22kk01ki0050 = "";
+					string tmpvValueXX_22kk01ki0050 = "";
+					string tmpvCaptionXX_22kk01ki0050 = "";
+					string tmpyKey = "";
+					string tmpS2_22kk01ki0050 = "";
+					byte tmpy3 = 0;
+					string tmpyTip1 = "";
+					System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict1_22kk01ki0050);
+					tmpvCaptionXX_22kk01ki0050=cmbIKeyArea.Text;
+					tmpvValueXX_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpvCaptionXX_22kk01ki0050 , tmpDict1_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+					if (tmpvIdx_22kk01ki0050 != 1)
+					{
+						tmpIsErrOcc_22kk01ki0050 = true;
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						tmpS1_22kk01ki0050=cmbIntKeyValueType.Text;
+						System.Collections.Generic.Dictionary<string , string> tmpDict2_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2_22kk01ki0050);
+						tmpvValueType_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS1_22kk01ki0050 , tmpDict2_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						if (tmpvIdx_22kk01ki0050 != 1)
+						{
+							tmpIsErrOcc_22kk01ki0050 = true;
+						}
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						System.Collections.Generic.Dictionary<string , string> tmpDict3_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict3_22kk01ki0050);
+						tmpS2_22kk01ki0050=cmbIntKey.Text;
+						tmpyKey =GlobalCmnDalnerixVar.DictCaption2Value(tmpS2_22kk01ki0050 , tmpDict3_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						tmpyKey=edtIKeyK01.Text;
+						if (tmpyKey == "")
+						{
+							tmpIsErrOcc_22kk01ki0050 = true;
+						}
+					}
+					if (!tmpIsErrOcc_22kk01ki0050 && tmpvValueType_22kk01ki0050 == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
+					{
+						Command_Key__GetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) ,ref tmpy3 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1);
+						GlobalCmnVar.ShowDefMsg(tmpy3.ToString()+System.Environment.NewLine+"IKeyCmdHexStr:"+tmpyTip1);
+					}
+				}
+				finally
+				{
+					if (tmpOpenTempPort_22kk01ki0064)
+					{
+						tmpfBritetoObj.ClosePort();
+					}														
+				}
+			}
+			catch
+			{
+			}
+			
+		}
+		
+		public void TempLog(string tmpfS1)
+		{
+		}
+		
+		public int Command_Key__GetVal(byte ParaLev , short ParaKey ,ref byte bR , BRITETO.Printer.BasePrinter tmpfBritetoObj , BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj , BRITETO.Printer.Command_Key tmpfCommandKey ,ref string tmpvIKeyCmdHexStr)
+		{
+			string sCmd;
+			string tmpS1;
+			int tmpR;
+			tmpvIKeyCmdHexStr="";
+			{
+				sCmd = Command_Key.Begin_CMD;
+				sCmd = sCmd + Command_Key.Get_CMD;
+				sCmd = sCmd + Command_Key.CMD_End;
+				sCmd = sCmd + "0000";
+				byte[] tmpBSend = Encoding.GetEncoding("gb2312").GetBytes(sCmd);
+				tmpBSend[15] = ParaLev;
+				tmpBSend[16] = System.Convert.ToByte(ParaKey & 0xFF);
+				tmpBSend[17] = System.Convert.ToByte((ParaKey & 0xFF00)>>8);
+				tmpBSend[18] = System.Convert.ToByte(1);
+				
+				tmpS1=GlobalCmnVar.Bytes2HexadecimalStr(tmpBSend);
+				TempLog(tmpS1);
+				tmpvIKeyCmdHexStr = tmpS1;
+				tmpfBritetoObj.WriteData(tmpBSend , tmpBSend.Length);
+
+				#region
+				if (GlobalConst.FTN_DevGetValSleepType1.Contains(","+tmpfBritetoObj.ModelName+","))
+				{
+					System.Threading.Thread.Sleep(GlobalConstVar.CWaitTimeBeforeRead_GetKey01);
+				}
+				else
+				{
+					System.Threading.Thread.Sleep(100);
+				}
+				#endregion
+				
+				byte[] tmpBTemp_22kk01ki0028 = new byte[1];
+				tmpR = tmpfBritetoObj.ReadData(ref tmpBTemp_22kk01ki0028 , 0 , tmpBTemp_22kk01ki0028.Length);
+				bR = tmpBTemp_22kk01ki0028[0];
+				if (tmpR >0 )
+				{
+					return tmpR;
+				}
+				return -1;
+			}
+		}
+
+		public bool  Command_Key__SetVal(byte ParaLev , short ParaKey , byte sValue , BRITETO.Printer.BasePrinter tmpfBritetoObj , BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj , BRITETO.Printer.Command_Key tmpfCommandKey ,ref string tmpvIKeyCmdHexStr)
+		{
+			string sCmd;
+			string tmpS1;
+			tmpvIKeyCmdHexStr="";
+			tmpfBritetoObj.OpenPort();
+			if (tmpfBritetoObj.IsPortOpen)
+			{
+				sCmd = Command_Key.Begin_CMD;
+				sCmd = sCmd + Command_Key.Set_CMD;
+				sCmd = sCmd + Command_Key.CMD_End;
+				sCmd = sCmd + "00000";
+				byte[] tmpBSend = Encoding.GetEncoding("gb2312").GetBytes(sCmd);
+				tmpBSend[15] = ParaLev;
+				tmpBSend[16] = System.Convert.ToByte(ParaKey & 0xFF);
+				tmpBSend[17] = System.Convert.ToByte((ParaKey & 0xFF00)>>8);
+				tmpBSend[18] = System.Convert.ToByte(1);
+				tmpBSend[19] = sValue;
+				
+				tmpS1=GlobalCmnVar.Bytes2HexadecimalStr(tmpBSend);
+				TempLog(tmpS1);
+				tmpvIKeyCmdHexStr = tmpS1;
+				return tmpfBritetoObj.WriteData(tmpBSend , tmpBSend.Length);				
+			}
+			return false;
+		}
+		
+		private void Action_DoWrite_IntKey(BRITETO.Printer.BasePrinter tmpfBritetoObj, BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj, BRITETO.Printer.Command_Key tmpfCommandKey)
+		{
+			if (tmpfBritetoObj == null)
+			{
+				return ;
+			}
+			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort_22kk01ki0064 = false;
+			try
+			{
+				try
+				{
+					if (!tmpIsOpenPort_22kk01ki0064)
+					{
+						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpfBritetoObj.OpenPort();
+					}
+					
+					bool tmpIsErrOcc_22kk01ki0050 = false;
+					int tmpvIdx_22kk01ki0050 = 0;
+					string tmpvValueType_22kk01ki0050 = "";
+					string tmpvUnlockPara_22kk01ki0050 = "";
+					string tmpvUnlockPara_22kk01ki0050_Value = "";
+					string tmpvCaptionXX_22kk01ki0050 = "";
+					string tmpvValueXX_22kk01ki0050 = "";
+					string tmpvSavePara_22kk01ki0050 = "";
+					string tmpvSavePara_22kk01ki0050_Value = "";
+					string tmpyKey = "";
+					string tmpS1_22kk01ki0050 = "";
+					string tmpS2_22kk01ki0050 = "";
+					string tmpS3_22kk01ki0050 = "";
+					byte tmpyV1 = 0;
+					string tmpyTip1 = "";
+					bool tmpvCanRead = true;
+					bool tmpvSaveNow = false;
+					int tmpSKR1 = GlobalConstVar.CSKRState_Fail;
+					bool tmpvIsErr1 = false;
+					bool tmpvIsErr2 = false;
+					int tmpvState1 = 0;
+					System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict1_22kk01ki0050);
+					tmpvCaptionXX_22kk01ki0050=cmbIKeyArea.Text;
+					tmpvValueXX_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpvCaptionXX_22kk01ki0050 , tmpDict1_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+					if (tmpvIdx_22kk01ki0050 != 1)
+					{
+						tmpIsErrOcc_22kk01ki0050 = true;
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						tmpS1_22kk01ki0050=cmbIntKeyValueType.Text;
+						System.Collections.Generic.Dictionary<string , string> tmpDict2_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2_22kk01ki0050);
+						tmpvValueType_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS1_22kk01ki0050 , tmpDict2_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						if (tmpvIdx_22kk01ki0050 != 1)
+						{
+							tmpIsErrOcc_22kk01ki0050 = true;
+						}
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						System.Collections.Generic.Dictionary<string , string> tmpDict3_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict3_22kk01ki0050);
+						tmpS2_22kk01ki0050=cmbIntKey.Text;
+						tmpyKey =GlobalCmnDalnerixVar.DictCaption2Value(tmpS2_22kk01ki0050 , tmpDict3_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						tmpyKey=edtIKeyK01.Text;
+						if (tmpyKey == "")
+						{
+							tmpIsErrOcc_22kk01ki0050 = true;
+						}
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						System.Collections.Generic.Dictionary<string , string> tmpDict4_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIKeyUnlockParaInfo(ref tmpDict4_22kk01ki0050);
+						tmpS3_22kk01ki0050=cmbIKeyUnlockPara.Text;
+						tmpvUnlockPara_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS3_22kk01ki0050 , tmpDict4_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						if (tmpvIdx_22kk01ki0050 != 1)
+						{
+							tmpIsErrOcc_22kk01ki0050 = true;
+						}
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						tmpvUnlockPara_22kk01ki0050_Value = tmpvUnlockPara_22kk01ki0050;
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						System.Collections.Generic.Dictionary<string , string> tmpDict5_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIKeySaveParaInfo(ref tmpDict5_22kk01ki0050);
+						tmpS3_22kk01ki0050=cmbIKeySavePara.Text;
+						tmpvSavePara_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS3_22kk01ki0050 , tmpDict5_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						if (tmpvIdx_22kk01ki0050 != 1)
+						{
+							tmpIsErrOcc_22kk01ki0050 = true;
+						}
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						tmpvSavePara_22kk01ki0050_Value = tmpvSavePara_22kk01ki0050;
+					}
+					
+					if (tmpvSavePara_22kk01ki0050_Value == GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString())
+					{
+						tmpvIsErr1 = true;
+						tmpvSaveNow = true;
+					}
+					else
+					{
+						tmpvIsErr1 = false;
+						tmpvSaveNow = false;
+					}
+					if (!tmpIsErrOcc_22kk01ki0050)
+					{
+						if (tmpvUnlockPara_22kk01ki0050_Value == GlobalConstVar.CV_IKeyUnlockParaType_01_Y.ToString())
+						{
+							tmpfBritetoGdsObj.DoActive(BRITETO.Printer.PrinterGDS.PARA_unlock_para);
+						}
+						if (tmpvValueType_22kk01ki0050 == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
+						{
+							tmpyV1 = byte.Parse(cmbIKeyV01.Text);
+							Command_Key__SetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) , tmpyV1 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1);
+							if (tmpvSaveNow)
+							{
+								tmpfCommandKey.DevReadSetKeyRes( short.Parse(tmpyKey) , tmpvCanRead ,ref tmpSKR1);
+							}
+						}
+						
+						if (tmpvSavePara_22kk01ki0050_Value == GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString())
+						{
+							GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
+							tmpfCommandKey.DoActive(BRITETO.Printer.PrinterGDS.DO_save_param_zone);
+							if (tmpvIsErr1)
+							{
+								tmpvIsErr2 = tmpfCommandKey.DevReadDoActiveRes_DoSaveParamZone(ref tmpvState1);
+							}
+						}
+						GlobalCmnVar.ShowDefMsg("Set Finished!"+System.Environment.NewLine+ "IKeyCmdHexStr:"+ tmpyTip1);
+					}
+				}
+				finally
+				{
+					if (tmpOpenTempPort_22kk01ki0064)
+					{
+						tmpfBritetoObj.ClosePort();
+					}														
+				}
+			}
+			catch
+			{
+			}
+		}				
+
+		private void FormCommands_Load(object sender, System.EventArgs e)
+		{
+			DoInit1();
+		}
+		
+		private void DoInit1()
+		{
+			int tmpvIdx_22kk01ki0050 = 0;
+			string tmpS1_22kk01ki0050 = "";
+			string tmpS2_22kk01ki0050 = "";
+			tabcA.SelectedTab = tabpB;
+			{
+				{
+					System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict1_22kk01ki0050);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict1_22kk01ki0050 , cmbIntKey);
+					tmpS2_22kk01ki0050 = Command_Key.PARA_media_sensor.ToString();
+					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict1_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+					if (tmpvIdx_22kk01ki0050 == 1)
+					{
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIntKey , tmpS1_22kk01ki0050);
+					}
+				}
+				{
+					System.Collections.Generic.Dictionary<string , string> tmpDict2_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2_22kk01ki0050);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict2_22kk01ki0050 , cmbIntKeyValueType);
+					tmpS2_22kk01ki0050 = GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString();
+					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict2_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+					if (tmpvIdx_22kk01ki0050 == 1)
+					{
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIntKeyValueType , tmpS1_22kk01ki0050);
+					}
+				}
+				{
+					System.Collections.Generic.Dictionary<string , string> tmpDict3_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict3_22kk01ki0050);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict3_22kk01ki0050 , cmbIKeyArea);
+					tmpS2_22kk01ki0050 = GlobalConstVar.Area_0_Factory.ToString();
+					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict3_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+					if (tmpvIdx_22kk01ki0050 == 1)
+					{
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeyArea , tmpS1_22kk01ki0050);
+					}
+				}
+				{
+					System.Collections.Generic.Dictionary<string , string> tmpDict4_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyUnlockParaInfo(ref tmpDict4_22kk01ki0050);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict4_22kk01ki0050 , cmbIKeyUnlockPara);
+					tmpS2_22kk01ki0050 = GlobalConstVar.CV_IKeyUnlockParaType_01_Y.ToString();
+					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict4_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+					if (tmpvIdx_22kk01ki0050 == 1)
+					{
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeyUnlockPara , tmpS1_22kk01ki0050);
+					}
+				}
+				{
+					System.Collections.Generic.Dictionary<string , string> tmpDict5_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeySaveParaInfo(ref tmpDict5_22kk01ki0050);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict5_22kk01ki0050 , cmbIKeySavePara);
+					tmpS2_22kk01ki0050 = GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString();
+					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict5_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+					if (tmpvIdx_22kk01ki0050 == 1)
+					{
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeySavePara , tmpS1_22kk01ki0050);
+					}
+				}
+			}
+		}
+		
+		private void btnGetIntKey_Click(object sender, System.EventArgs e)
+		{
+			Action_DoRead_IntKey(M_Printer , M_PrinterGDS , M_CommandKey);
+		}
+
+		private void btnSetIntKey_Click(object sender, System.EventArgs e)
+		{
+			Action_DoWrite_IntKey(M_Printer , M_PrinterGDS , M_CommandKey);
+		}
+
+		private void btnGetKeyFromIKeyCmdHexStr_Click(object sender, System.EventArgs e)
+		{
+			string tmpS1 = cmbIKeyCmdHexStr.Text;
+			string tmpS2 = "";
+			string tmpstrLog = "";
+			string tmpstrTip = "";
+			string tmpstrCurr = "" ;
+			int tmpKeyLen = 2;
+			int tmpidx = 0;
+			int tmpIdx_Area1 = 15 ;
+			int tmpIdx_Key1_l = 16 ;
+			int tmpIdx_Key1_h = 17 ;
+			int tmpvArea1 = 0 ;
+			int tmpvKey1 = 0 ;
+			string tmpvAreaLog = "" ;
+			string tmpvKeyLog = "" ;
+			while(true)
+			{
+				tmpS2="";
+				if (tmpS1.Length >= tmpKeyLen)
+				{
+					tmpS2 = tmpS1.Substring(0 , tmpKeyLen);
+					tmpstrLog=tmpstrLog+" "+tmpS2;
+					tmpstrTip=tmpstrTip+" "+tmpidx.ToString()+":"+tmpS2;
+					tmpidx++;
+					tmpS1=tmpS1.Substring(tmpKeyLen , tmpS1.Length - tmpKeyLen);
+				}
+				else
+				{
+					break;
+				}
+			}
+			tmpstrLog="["+tmpstrLog+"]";
+			tmpstrTip="["+tmpstrTip+"]";
+
+			tmpstrCurr="[ "+cmbIKeyCmdHexStr.Text + "]";
+
+			tmpS1 = cmbIKeyCmdHexStr.Text;
+			string [] tmpsArr = tmpS1.Split(new char[]{' ' , ',' , '\r' , '\n'});
+			string tmpnCurrLog = "";
+			string tmpnCurrTip = "";
+			tmpidx = 0;
+			foreach (string tmpsTemp in tmpsArr)
+			{
+				System.Convert.ToByte(tmpsTemp , 16);
+				{
+					tmpnCurrLog=tmpnCurrLog+" "+tmpsTemp;
+					tmpnCurrTip=tmpnCurrTip+" "+tmpidx.ToString()+":"+tmpsTemp;
+					tmpidx++;
+				}
+			}
+			tmpnCurrLog="["+tmpnCurrLog+"]";
+			tmpnCurrTip="["+tmpnCurrTip+"]";
+
+			tmpvAreaLog = tmpsArr[tmpIdx_Area1];
+			tmpvArea1=System.Convert.ToByte(tmpsArr[tmpIdx_Area1] , 16);
+
+			tmpvKeyLog = tmpsArr[tmpIdx_Key1_l] +" " + tmpsArr[tmpIdx_Key1_h] ;
+			tmpvKey1 = System.Convert.ToByte(tmpsArr[tmpIdx_Key1_l] , 16) + System.Convert.ToByte(tmpsArr[tmpIdx_Key1_h] , 16) * 256;
+
+			{
+				GlobalCmnVar.ShowDefMsg(string.Format(""
+				+"{0}Area1:{1}(From:{2})"
+				+"{0}IntKey1:{3}(From:{4})"
+				+"{0}Old1:{5}"
+				+"{0}Tip1:{6}"
+				+"{0}Tip2:{7}"
+				+"{0}Log1:{8}"
+				+"{0}Log2:{9}"
+				,System.Environment.NewLine
+				, tmpvArea1 , tmpvAreaLog
+				, tmpvKey1 , tmpvKeyLog
+				, tmpstrCurr
+				, tmpnCurrLog
+				, tmpnCurrTip
+				, tmpstrLog
+				, tmpstrTip
+				));
+			}
+			
+		}
+
+		private void cmbIntKey_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			int tmpvIdx_22kk01ki0114 = 0;
+			string tmpValue1_22kk01ki0114 = "";
+			string tmpCaption1_22kk01ki0114 = "";
+
+			{
+				System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0114 = new System.Collections.Generic.Dictionary<string , string>();
+				GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict1_22kk01ki0114);
+				tmpCaption1_22kk01ki0114=cmbIntKey.Text;
+				tmpValue1_22kk01ki0114 =GlobalCmnDalnerixVar.DictCaption2Value(tmpCaption1_22kk01ki0114 , tmpDict1_22kk01ki0114 ,ref tmpvIdx_22kk01ki0114);
+				if (tmpvIdx_22kk01ki0114 != 1)
+				{
+					return ;
+				}
+				edtIKeyK01.Text=tmpValue1_22kk01ki0114;
+			}
+			
+		}
+
+		private void FormCommands_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			e.Cancel = true;
+			this.Hide();
+		}
+
+		private void Action_DoWrite_ManuId(BRITETO.Printer.BasePrinter tmpfBritetoObj, BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj, BRITETO.Printer.Command_Key tmpfCommandKey)
+		{
+			if (tmpfBritetoObj == null)
+			{
+				return ;
+			}
+			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort_22kk01ki0064 = false;
+			try
+			{
+				try
+				{
+					if (!tmpIsOpenPort_22kk01ki0064)
+					{
+						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpfBritetoObj.OpenPort();
+					}
+					
+					bool tmpIsErrOcc_22kk01ki0050 = false;
+					tmpIsErrOcc_22kk01ki0050=tmpfBritetoGdsObj.SetVal(BRITETO.Printer.PrinterGDS.PARA_manu_id , txtManuId.Text);
+				}
+				finally
+				{
+					if (tmpOpenTempPort_22kk01ki0064)
+					{
+						tmpfBritetoObj.ClosePort();
+					}														
+				}
+			}
+			catch
+			{
+			}
+		}	
+		
+		private void btnSetManuId_Click(object sender, EventArgs e)
+		{
+			Action_DoWrite_ManuId(M_Printer , M_PrinterGDS , M_CommandKey);
+		}
+		
+		private void Action_DoRead_ManuId(BRITETO.Printer.BasePrinter tmpfBritetoObj, BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj, BRITETO.Printer.Command_Key tmpfCommandKey)
+		{
+			if (tmpfBritetoObj == null)
+			{
+				return ;
+			}
+			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort_22kk01ki0064 = false;
+			try
+			{
+				try
+				{
+					if (!tmpIsOpenPort_22kk01ki0064)
+					{
+						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpfBritetoObj.OpenPort();
+					}
+					
+					string ManuId = "";
+					string tmpyTip1 = "";
+					bool tmpRes1 = false;
+					tmpRes1 = GlobalDevBriteto.GetManuId(ref ManuId , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey , ref tmpyTip1);
+					if (tmpRes1)
+					{
+						txtManuId.Text = ManuId;
+					}
+					
+				}
+				finally
+				{
+					if (tmpOpenTempPort_22kk01ki0064)
+					{
+						tmpfBritetoObj.ClosePort();
+					}														
+				}
+			}
+			catch
+			{
+			}
+
+		}
+		
+		private void btnGetManuId_Click(object sender, System.EventArgs e)
+		{
+			Action_DoRead_ManuId(M_Printer , M_PrinterGDS , M_CommandKey);
+		}
+	}
+}
