@@ -35,9 +35,10 @@ namespace BRITETO.EntLib.Ports
         {
             if (!IsOpen)
             {
-                M_Client = new TcpClient();
-                M_Client.NoDelay = true;
-                M_Client.Connect(M_Host, M_Port);
+                TcpClient tmpvClient = new TcpClient();
+                tmpvClient.NoDelay = true;
+                tmpvClient.Connect(M_Host, M_Port);
+                M_Client = tmpvClient;
             }
             return true;
         }
