@@ -250,7 +250,6 @@ namespace BRITETO.Printer
                             catch (System.Exception e1)
                             {
                                 comResult = false;
-                                throw e1;
                             }
                             if (comResult)
                             {
@@ -584,7 +583,6 @@ namespace BRITETO.Printer
                             catch (System.Exception e1)
                             {
                                 comResult = false;
-                                throw e1;
                             }
                             if (comResult)
                             {
@@ -724,6 +722,7 @@ namespace BRITETO.Printer
             bool result = false;
 
             bool isOpen = currentPort.IsOpen;
+            bool cancelled = false;
 
             try
             {
@@ -984,6 +983,10 @@ namespace BRITETO.Printer
 
                             FireDownloadEvent(e);
                         }
+                        else
+                        {
+                            throw new ProvideBase.ExceptionData(PrinterConfigure.ResourceMine.ReadDataNotSucess, ProvideBase.ExceptionAction.All);
+                        }
                         
                     }
                     fs.Close();
@@ -1016,10 +1019,11 @@ namespace BRITETO.Printer
                     FireDownloadEvent(e);
                 }
 
+                cancelled = this.CancelCommunication;
                 this.CancelCommunication = false;
             }
 
-            if (!CancelCommunication)
+            if (!cancelled)
             {
                 e.EventType = (result) ? DownloadNoticeEventType.DownloadSuccessfully : DownloadNoticeEventType.DownloadFailed;
                 e.TotalDownloadedSize = ttlDownloadedSize;

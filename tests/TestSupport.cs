@@ -65,6 +65,52 @@ namespace PrinterConfigure.Tests
         }
     }
 
+    /// <summary>
+    /// A printer for one connection that answers as the test's talk says, then hangs up: for the faulty answers that the stand-in never gives.
+    /// </summary>
+    public sealed class FakePrinter : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+
+        public FakePrinter(Action<Stream> talk)
+        {
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = listener.AcceptTcpClient()) talk(client.GetStream());
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public string PrinterItem
+        {
+            get { return "TP808 | 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port; }
+        }
+
+        /// <summary>Reads a command of the given length whole.</summary>
+        public static byte[] Read(Stream stream, int count)
+        {
+            byte[] result = new byte[count];
+            for (int got = 0; got < count; )
+            {
+                int n = stream.Read(result, got, count - got);
+                if (n <= 0) throw new EndOfStreamException();
+                got += n;
+            }
+            return result;
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+        }
+    }
+
     public static class Ui
     {
         /// <summary>

@@ -79,6 +79,31 @@ namespace PrinterConfigure.Tests
         }
 
         [Fact]
+        public void APacketThePrinterKeepsRefusingFailsTheDownload()
+        {
+            using (FakePrinter refusesTheFirst = new FakePrinter(s =>
+            {
+                FakePrinter.Read(s, 4);
+                s.Write(Encoding.ASCII.GetBytes("OK"), 0, 2);
+                while (true)
+                {
+                    byte[] answer = FakePrinter.Read(s, 1038).Take(12).ToArray();
+                    answer[8] = (byte)(answer[4] == 0 ? 1 : 0);
+                    answer[9] = 0;
+                    int sum = answer.Take(10).Sum(b => b);
+                    answer[10] = (byte)sum;
+                    answer[11] = (byte)(sum >> 8);
+                    s.Write(answer, 0, answer.Length);
+                }
+            }))
+            {
+                Assert.False(Printer(refusesTheFirst.PrinterItem).DownloadFile(MakeFile(1500)));
+            }
+            Assert.Contains("Error 0 " + ResourceMine.ReadDataNotSucess, events);
+            Assert.DoesNotContain(events, e => e.StartsWith("CompleteOnePacket") || e.StartsWith("DownloadSuccessfully"));
+        }
+
+        [Fact]
         public void AMissingFileGivesAnErrorEvent()
         {
             BasePrinter target = Printer(printer.PrinterItem);
