@@ -525,8 +525,8 @@ namespace BRITETO.Printer
 					}
 					if (!tmpIsErrOcc_22kk01ki0050 && tmpvValueType_22kk01ki0050 == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
 					{
-						Command_Key__GetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) ,ref tmpy3 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1);
-						GlobalCmnVar.ShowDefMsg(tmpy3.ToString()+System.Environment.NewLine+"IKeyCmdHexStr:"+tmpyTip1);
+						bool tmpvReadOk = Command_Key__GetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) ,ref tmpy3 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1) > 0;
+						GlobalCmnVar.ShowDefMsg((tmpvReadOk ? tmpy3.ToString() : PrinterConfigure.ResourceMine.ReadDataNotSucess)+System.Environment.NewLine+"IKeyCmdHexStr:"+tmpyTip1);
 					}
 				}
 				finally
@@ -537,8 +537,9 @@ namespace BRITETO.Printer
 					}														
 				}
 			}
-			catch
+			catch (System.Exception ex)
 			{
+				GlobalCmnVar.ShowDefMsg(ex.Message);
 			}
 			
 		}
@@ -731,6 +732,7 @@ namespace BRITETO.Printer
 					}
 					if (!tmpIsErrOcc_22kk01ki0050)
 					{
+						bool tmpvSetOk = false;
 						if (tmpvUnlockPara_22kk01ki0050_Value == GlobalConstVar.CV_IKeyUnlockParaType_01_Y.ToString())
 						{
 							tmpfBritetoGdsObj.DoActive(BRITETO.Printer.PrinterGDS.PARA_unlock_para);
@@ -738,10 +740,10 @@ namespace BRITETO.Printer
 						if (tmpvValueType_22kk01ki0050 == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
 						{
 							tmpyV1 = byte.Parse(cmbIKeyV01.Text);
-							Command_Key__SetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) , tmpyV1 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1);
+							tmpvSetOk = Command_Key__SetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) , tmpyV1 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1);
 							if (tmpvSaveNow)
 							{
-								tmpfCommandKey.DevReadSetKeyRes( short.Parse(tmpyKey) , tmpvCanRead ,ref tmpSKR1);
+								tmpvSetOk = tmpfCommandKey.DevReadSetKeyRes( short.Parse(tmpyKey) , tmpvCanRead ,ref tmpSKR1) && tmpvSetOk;
 							}
 						}
 						
@@ -754,7 +756,7 @@ namespace BRITETO.Printer
 								tmpvIsErr2 = tmpfCommandKey.DevReadDoActiveRes_DoSaveParamZone(ref tmpvState1);
 							}
 						}
-						GlobalCmnVar.ShowDefMsg("Set Finished!"+System.Environment.NewLine+ "IKeyCmdHexStr:"+ tmpyTip1);
+						GlobalCmnVar.ShowDefMsg((tmpvSetOk && (!tmpvIsErr1 || tmpvIsErr2) ? "Set Finished!" : "Set Failed!")+System.Environment.NewLine+ "IKeyCmdHexStr:"+ tmpyTip1);
 					}
 				}
 				finally
@@ -765,8 +767,9 @@ namespace BRITETO.Printer
 					}														
 				}
 			}
-			catch
+			catch (System.Exception ex)
 			{
+				GlobalCmnVar.ShowDefMsg(ex.Message);
 			}
 		}				
 
@@ -888,7 +891,7 @@ namespace BRITETO.Printer
 			tmpstrCurr="[ "+cmbIKeyCmdHexStr.Text + "]";
 
 			tmpS1 = cmbIKeyCmdHexStr.Text;
-			string [] tmpsArr = tmpS1.Split(new char[]{' ' , ',' , '\r' , '\n'});
+			string [] tmpsArr = tmpS1.Split(new char[]{' ' , ',' , '\r' , '\n'} , System.StringSplitOptions.RemoveEmptyEntries);
 			string tmpnCurrLog = "";
 			string tmpnCurrTip = "";
 			tmpidx = 0;
@@ -903,6 +906,11 @@ namespace BRITETO.Printer
 			}
 			tmpnCurrLog="["+tmpnCurrLog+"]";
 			tmpnCurrTip="["+tmpnCurrTip+"]";
+			if (tmpsArr.Length <= tmpIdx_Key1_h)
+			{
+				GlobalCmnVar.ShowDefMsg("IKeyCmdHexStr < " + (tmpIdx_Key1_h + 1).ToString() + " Bytes" + System.Environment.NewLine + tmpnCurrTip);
+				return ;
+			}
 
 			tmpvAreaLog = tmpsArr[tmpIdx_Area1];
 			tmpvArea1=System.Convert.ToByte(tmpsArr[tmpIdx_Area1] , 16);
@@ -954,8 +962,11 @@ namespace BRITETO.Printer
 
 		private void FormCommands_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			e.Cancel = true;
-			this.Hide();
+			if (e.CloseReason == System.Windows.Forms.CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				this.Hide();
+			}
 		}
 
 		private void Action_DoWrite_ManuId(BRITETO.Printer.BasePrinter tmpfBritetoObj, BRITETO.Printer.PrinterGDS tmpfBritetoGdsObj, BRITETO.Printer.Command_Key tmpfCommandKey)
@@ -977,7 +988,11 @@ namespace BRITETO.Printer
 					}
 					
 					bool tmpIsErrOcc_22kk01ki0050 = false;
-					tmpIsErrOcc_22kk01ki0050=tmpfBritetoGdsObj.SetVal(BRITETO.Printer.PrinterGDS.PARA_manu_id , txtManuId.Text);
+					tmpIsErrOcc_22kk01ki0050=!tmpfBritetoGdsObj.SetVal(BRITETO.Printer.PrinterGDS.PARA_manu_id , txtManuId.Text);
+					if (tmpIsErrOcc_22kk01ki0050)
+					{
+						GlobalCmnVar.ShowDefMsg("Set Failed!");
+					}
 				}
 				finally
 				{
@@ -987,8 +1002,9 @@ namespace BRITETO.Printer
 					}														
 				}
 			}
-			catch
+			catch (System.Exception ex)
 			{
+				GlobalCmnVar.ShowDefMsg(ex.Message);
 			}
 		}	
 		
@@ -1023,6 +1039,10 @@ namespace BRITETO.Printer
 					{
 						txtManuId.Text = ManuId;
 					}
+					else
+					{
+						GlobalCmnVar.ShowDefMsg(tmpyTip1);
+					}
 					
 				}
 				finally
@@ -1033,8 +1053,9 @@ namespace BRITETO.Printer
 					}														
 				}
 			}
-			catch
+			catch (System.Exception ex)
 			{
+				GlobalCmnVar.ShowDefMsg(ex.Message);
 			}
 
 		}

@@ -20,9 +20,14 @@ namespace PrinterConfigure.Tests
         /// <summary>Opens the Commands window as the start does, runs the user's steps on it and returns the messages shown.</summary>
         private List<string> WithWindow(Action<FormCommands> steps)
         {
+            return WithWindow(printer.PrinterItem, steps);
+        }
+
+        private static List<string> WithWindow(string printerItem, Action<FormCommands> steps)
+        {
             return Ui.Run(() =>
             {
-                FormCommands form = Program.Start(printer.PrinterItem);
+                FormCommands form = Program.Start(printerItem);
                 form.Show();
                 try
                 {
@@ -87,6 +92,12 @@ namespace PrinterConfigure.Tests
             });
             Assert.Equal(new[] { "getkey 1:306" }, lines);
             Assert.Equal(new[] { "0" + Environment.NewLine + "IKeyCmdHexStr:1F 1B 1F 49 4E 54 4B 45 59 5F 47 45 54 1F 00 01 32 01 01" }, messages);
+
+            using (FakePrinter hangsUp = new FakePrinter(s => FakePrinter.Read(s, 19)))
+            {
+                messages = WithWindow(hangsUp.PrinterItem, form => Click(form, "tabpA", "btnGetIntKey"));
+            }
+            Assert.StartsWith(ResourceMine.ReadDataNotSucess + Environment.NewLine + "IKeyCmdHexStr:", messages.Single());
         }
 
         [Fact]
@@ -102,12 +113,34 @@ namespace PrinterConfigure.Tests
                 Ui.Find<ComboBox>(form, "cmbIKeyV01").Text = "9";
                 withNeither = printer.LinesDuring(() => Click(form, "tabpA", "btnSetIntKey"));
                 Click(form, "tabpA", "btnGetIntKey");
+                Ui.Find<ComboBox>(form, "cmbIKeyV01").Text = "";
+                Click(form, "tabpA", "btnSetIntKey");
             });
             Assert.Equal(new[] { "gds-do " + PrinterGDS.PARA_unlock_para, "setkey 0:210=7", "gds-do " + PrinterGDS.DO_save_param_zone }, withBoth);
             Assert.Equal(new[] { "setkey 0:210=9" }, withNeither);
-            Assert.Equal(3, messages.Count);
+            Assert.Equal(4, messages.Count);
             Assert.Equal("Set Finished!" + Environment.NewLine + "IKeyCmdHexStr:1F 1B 1F 49 4E 54 4B 45 59 5F 53 45 54 1F 00 00 D2 00 01 07", messages[0]);
             Assert.StartsWith("9" + Environment.NewLine, messages[2]);
+            Assert.DoesNotContain("Set", messages[3]);
+
+            // unlock and save succeed, but the printer answers the set with a failure
+            using (FakePrinter refuses = new FakePrinter(s =>
+            {
+                FakePrinter.Read(s, 10);
+                s.Write(new byte[] { 0 }, 0, 1);
+                FakePrinter.Read(s, 20);
+                s.Write(new byte[] { 0xD2, 0, 1 }, 0, 3);
+                FakePrinter.Read(s, 10);
+                s.Write(new byte[] { 0 }, 0, 1);
+            }))
+            {
+                messages = WithWindow(refuses.PrinterItem, form =>
+                {
+                    Ui.Find<ComboBox>(form, "cmbIKeyV01").Text = "7";
+                    Click(form, "tabpA", "btnSetIntKey");
+                });
+            }
+            Assert.StartsWith("Set Failed!" + Environment.NewLine, messages.Single());
         }
 
         [Fact]
@@ -140,11 +173,14 @@ namespace PrinterConfigure.Tests
             string hex = messages[0].Split(new[] { "IKeyCmdHexStr:" }, StringSplitOptions.None)[1];
             messages = WithWindow(form =>
             {
-                Ui.Find<ComboBox>(form, "cmbIKeyCmdHexStr").Text = hex;
+                Ui.Find<ComboBox>(form, "cmbIKeyCmdHexStr").Text = hex + " ";
+                Click(form, "tabpA", "btnGetKeyFromIKeyCmdHexStr");
+                Ui.Find<ComboBox>(form, "cmbIKeyCmdHexStr").Text = "1F 1B";
                 Click(form, "tabpA", "btnGetKeyFromIKeyCmdHexStr");
             });
             Assert.Contains("Area1:1(From:01)", messages[0]);
             Assert.Contains("IntKey1:416(From:A0 01)", messages[0]);
+            Assert.StartsWith("IKeyCmdHexStr < 18 Bytes", messages[1]);
         }
 
         [Fact]
@@ -157,6 +193,17 @@ namespace PrinterConfigure.Tests
                 lines = printer.LinesDuring(() => Click(form, "tabpB", "btnSetManuId"));
             });
             Assert.Equal(new[] { "gds-set " + PrinterGDS.PARA_manu_id + "=Quameno" }, lines);
+
+            List<string> messages;
+            using (FakePrinter refuses = new FakePrinter(s => { FakePrinter.Read(s, 17); s.Write(new byte[] { 1 }, 0, 1); }))
+            {
+                messages = WithWindow(refuses.PrinterItem, form =>
+                {
+                    Ui.Find<TextBox>(form, "txtManuId").Text = "Quameno";
+                    Click(form, "tabpB", "btnSetManuId");
+                });
+            }
+            Assert.Equal(new[] { "Set Failed!" }, messages);
         }
 
         [Fact]
