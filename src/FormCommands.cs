@@ -470,68 +470,68 @@ namespace BRITETO.Printer
 			{
 				return ;
 			}
-			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
-			bool tmpOpenTempPort_22kk01ki0064 = false;
+			bool tmpIsOpenPort = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort = false;
 			try
 			{
 				try
 				{
-					if (!tmpIsOpenPort_22kk01ki0064)
+					if (!tmpIsOpenPort)
 					{
-						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpOpenTempPort = true;
 						tmpfBritetoObj.OpenPort();
 					}
 					
-					bool tmpIsErrOcc_22kk01ki0050 = false;
-					int tmpvIdx_22kk01ki0050 = 0;
-					string tmpvValueType_22kk01ki0050 = "";
-					string tmpS1_22kk01ki0050 = "";
-					string tmpvValueXX_22kk01ki0050 = "";
-					string tmpvCaptionXX_22kk01ki0050 = "";
+					bool tmpIsErrOcc = false;
+					int tmpvIdx = 0;
+					string tmpvValueType = "";
+					string tmpS1 = "";
+					string tmpvArea = "";
+					string tmpvAreaCaption = "";
 					string tmpyKey = "";
-					string tmpS2_22kk01ki0050 = "";
-					byte tmpy3 = 0;
+					string tmpS2 = "";
+					byte tmpyV1 = 0;
 					string tmpyTip1 = "";
-					System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict1_22kk01ki0050);
-					tmpvCaptionXX_22kk01ki0050=cmbIKeyArea.Text;
-					tmpvValueXX_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpvCaptionXX_22kk01ki0050 , tmpDict1_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-					if (tmpvIdx_22kk01ki0050 != 1)
+					System.Collections.Generic.Dictionary<string , string> tmpDict1 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict1);
+					tmpvAreaCaption=cmbIKeyArea.Text;
+					tmpvArea =GlobalCmnDalnerixVar.DictCaption2Value(tmpvAreaCaption , tmpDict1 ,ref tmpvIdx);
+					if (tmpvIdx != 1)
 					{
-						tmpIsErrOcc_22kk01ki0050 = true;
+						tmpIsErrOcc = true;
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						tmpS1_22kk01ki0050=cmbIntKeyValueType.Text;
-						System.Collections.Generic.Dictionary<string , string> tmpDict2_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2_22kk01ki0050);
-						tmpvValueType_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS1_22kk01ki0050 , tmpDict2_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-						if (tmpvIdx_22kk01ki0050 != 1)
+						tmpS1=cmbIntKeyValueType.Text;
+						System.Collections.Generic.Dictionary<string , string> tmpDict2 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2);
+						tmpvValueType =GlobalCmnDalnerixVar.DictCaption2Value(tmpS1 , tmpDict2 ,ref tmpvIdx);
+						if (tmpvIdx != 1)
 						{
-							tmpIsErrOcc_22kk01ki0050 = true;
+							tmpIsErrOcc = true;
 						}
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						System.Collections.Generic.Dictionary<string , string> tmpDict3_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict3_22kk01ki0050);
-						tmpS2_22kk01ki0050=cmbIntKey.Text;
-						tmpyKey =GlobalCmnDalnerixVar.DictCaption2Value(tmpS2_22kk01ki0050 , tmpDict3_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						System.Collections.Generic.Dictionary<string , string> tmpDict3 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict3);
+						tmpS2=cmbIntKey.Text;
+						tmpyKey =GlobalCmnDalnerixVar.DictCaption2Value(tmpS2 , tmpDict3 ,ref tmpvIdx);
 						tmpyKey=edtIKeyK01.Text;
 						if (tmpyKey == "")
 						{
-							tmpIsErrOcc_22kk01ki0050 = true;
+							tmpIsErrOcc = true;
 						}
 					}
-					if (!tmpIsErrOcc_22kk01ki0050 && tmpvValueType_22kk01ki0050 == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
+					if (!tmpIsErrOcc && tmpvValueType == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
 					{
-						bool tmpvReadOk = Command_Key__GetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) ,ref tmpy3 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1) > 0;
-						GlobalCmnVar.ShowDefMsg((tmpvReadOk ? tmpy3.ToString() : PrinterConfigure.ResourceMine.ReadDataNotSucess)+System.Environment.NewLine+"IKeyCmdHexStr:"+tmpyTip1);
+						bool tmpvReadOk = Command_Key__GetVal( byte.Parse(tmpvArea) , short.Parse(tmpyKey) ,ref tmpyV1 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1) > 0;
+						GlobalCmnVar.ShowDefMsg((tmpvReadOk ? tmpyV1.ToString() : PrinterConfigure.ResourceMine.ReadDataNotSucess)+System.Environment.NewLine+"IKeyCmdHexStr:"+tmpyTip1);
 					}
 				}
 				finally
 				{
-					if (tmpOpenTempPort_22kk01ki0064)
+					if (tmpOpenTempPort)
 					{
 						tmpfBritetoObj.ClosePort();
 					}														
@@ -563,7 +563,7 @@ namespace BRITETO.Printer
 				tmpBSend[15] = ParaLev;
 				tmpBSend[16] = System.Convert.ToByte(ParaKey & 0xFF);
 				tmpBSend[17] = System.Convert.ToByte((ParaKey & 0xFF00)>>8);
-				tmpBSend[18] = System.Convert.ToByte(1);
+				tmpBSend[18] = 1;
 				
 				tmpS1=GlobalCmnVar.Bytes2HexadecimalStr(tmpBSend);
 				TempLog(tmpS1);
@@ -581,9 +581,9 @@ namespace BRITETO.Printer
 				}
 				#endregion
 				
-				byte[] tmpBTemp_22kk01ki0028 = new byte[1];
-				tmpR = tmpfBritetoObj.ReadData(ref tmpBTemp_22kk01ki0028 , 0 , tmpBTemp_22kk01ki0028.Length);
-				bR = tmpBTemp_22kk01ki0028[0];
+				byte[] tmpBTemp = new byte[1];
+				tmpR = tmpfBritetoObj.ReadData(ref tmpBTemp , 0 , tmpBTemp.Length);
+				bR = tmpBTemp[0];
 				if (tmpR >0 )
 				{
 					return tmpR;
@@ -608,7 +608,7 @@ namespace BRITETO.Printer
 				tmpBSend[15] = ParaLev;
 				tmpBSend[16] = System.Convert.ToByte(ParaKey & 0xFF);
 				tmpBSend[17] = System.Convert.ToByte((ParaKey & 0xFF00)>>8);
-				tmpBSend[18] = System.Convert.ToByte(1);
+				tmpBSend[18] = 1;
 				tmpBSend[19] = sValue;
 				
 				tmpS1=GlobalCmnVar.Bytes2HexadecimalStr(tmpBSend);
@@ -625,143 +625,140 @@ namespace BRITETO.Printer
 			{
 				return ;
 			}
-			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
-			bool tmpOpenTempPort_22kk01ki0064 = false;
+			bool tmpIsOpenPort = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort = false;
 			try
 			{
 				try
 				{
-					if (!tmpIsOpenPort_22kk01ki0064)
+					if (!tmpIsOpenPort)
 					{
-						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpOpenTempPort = true;
 						tmpfBritetoObj.OpenPort();
 					}
 					
-					bool tmpIsErrOcc_22kk01ki0050 = false;
-					int tmpvIdx_22kk01ki0050 = 0;
-					string tmpvValueType_22kk01ki0050 = "";
-					string tmpvUnlockPara_22kk01ki0050 = "";
-					string tmpvUnlockPara_22kk01ki0050_Value = "";
-					string tmpvCaptionXX_22kk01ki0050 = "";
-					string tmpvValueXX_22kk01ki0050 = "";
-					string tmpvSavePara_22kk01ki0050 = "";
-					string tmpvSavePara_22kk01ki0050_Value = "";
+					bool tmpIsErrOcc = false;
+					int tmpvIdx = 0;
+					string tmpvValueType = "";
+					string tmpvUnlockPara = "";
+					string tmpvUnlockPara_Value = "";
+					string tmpvAreaCaption = "";
+					string tmpvArea = "";
+					string tmpvSavePara = "";
+					string tmpvSavePara_Value = "";
 					string tmpyKey = "";
-					string tmpS1_22kk01ki0050 = "";
-					string tmpS2_22kk01ki0050 = "";
-					string tmpS3_22kk01ki0050 = "";
+					string tmpS1 = "";
+					string tmpS2 = "";
+					string tmpS3 = "";
 					byte tmpyV1 = 0;
 					string tmpyTip1 = "";
 					bool tmpvCanRead = true;
 					bool tmpvSaveNow = false;
 					int tmpSKR1 = GlobalConstVar.CSKRState_Fail;
-					bool tmpvIsErr1 = false;
-					bool tmpvIsErr2 = false;
+					bool tmpvSaveOk = false;
 					int tmpvState1 = 0;
-					System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict1_22kk01ki0050);
-					tmpvCaptionXX_22kk01ki0050=cmbIKeyArea.Text;
-					tmpvValueXX_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpvCaptionXX_22kk01ki0050 , tmpDict1_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-					if (tmpvIdx_22kk01ki0050 != 1)
+					System.Collections.Generic.Dictionary<string , string> tmpDict1 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict1);
+					tmpvAreaCaption=cmbIKeyArea.Text;
+					tmpvArea =GlobalCmnDalnerixVar.DictCaption2Value(tmpvAreaCaption , tmpDict1 ,ref tmpvIdx);
+					if (tmpvIdx != 1)
 					{
-						tmpIsErrOcc_22kk01ki0050 = true;
+						tmpIsErrOcc = true;
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						tmpS1_22kk01ki0050=cmbIntKeyValueType.Text;
-						System.Collections.Generic.Dictionary<string , string> tmpDict2_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2_22kk01ki0050);
-						tmpvValueType_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS1_22kk01ki0050 , tmpDict2_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-						if (tmpvIdx_22kk01ki0050 != 1)
+						tmpS1=cmbIntKeyValueType.Text;
+						System.Collections.Generic.Dictionary<string , string> tmpDict2 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2);
+						tmpvValueType =GlobalCmnDalnerixVar.DictCaption2Value(tmpS1 , tmpDict2 ,ref tmpvIdx);
+						if (tmpvIdx != 1)
 						{
-							tmpIsErrOcc_22kk01ki0050 = true;
+							tmpIsErrOcc = true;
 						}
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						System.Collections.Generic.Dictionary<string , string> tmpDict3_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict3_22kk01ki0050);
-						tmpS2_22kk01ki0050=cmbIntKey.Text;
-						tmpyKey =GlobalCmnDalnerixVar.DictCaption2Value(tmpS2_22kk01ki0050 , tmpDict3_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
+						System.Collections.Generic.Dictionary<string , string> tmpDict3 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict3);
+						tmpS2=cmbIntKey.Text;
+						tmpyKey =GlobalCmnDalnerixVar.DictCaption2Value(tmpS2 , tmpDict3 ,ref tmpvIdx);
 						tmpyKey=edtIKeyK01.Text;
 						if (tmpyKey == "")
 						{
-							tmpIsErrOcc_22kk01ki0050 = true;
+							tmpIsErrOcc = true;
 						}
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						System.Collections.Generic.Dictionary<string , string> tmpDict4_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-						GlobalCmnDalnerixVar.CurrBriteto.GetIKeyUnlockParaInfo(ref tmpDict4_22kk01ki0050);
-						tmpS3_22kk01ki0050=cmbIKeyUnlockPara.Text;
-						tmpvUnlockPara_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS3_22kk01ki0050 , tmpDict4_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-						if (tmpvIdx_22kk01ki0050 != 1)
+						System.Collections.Generic.Dictionary<string , string> tmpDict4 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIKeyUnlockParaInfo(ref tmpDict4);
+						tmpS3=cmbIKeyUnlockPara.Text;
+						tmpvUnlockPara =GlobalCmnDalnerixVar.DictCaption2Value(tmpS3 , tmpDict4 ,ref tmpvIdx);
+						if (tmpvIdx != 1)
 						{
-							tmpIsErrOcc_22kk01ki0050 = true;
+							tmpIsErrOcc = true;
 						}
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						tmpvUnlockPara_22kk01ki0050_Value = tmpvUnlockPara_22kk01ki0050;
+						tmpvUnlockPara_Value = tmpvUnlockPara;
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						System.Collections.Generic.Dictionary<string , string> tmpDict5_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-						GlobalCmnDalnerixVar.CurrBriteto.GetIKeySaveParaInfo(ref tmpDict5_22kk01ki0050);
-						tmpS3_22kk01ki0050=cmbIKeySavePara.Text;
-						tmpvSavePara_22kk01ki0050 =GlobalCmnDalnerixVar.DictCaption2Value(tmpS3_22kk01ki0050 , tmpDict5_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-						if (tmpvIdx_22kk01ki0050 != 1)
+						System.Collections.Generic.Dictionary<string , string> tmpDict5 = new System.Collections.Generic.Dictionary<string , string>();
+						GlobalCmnDalnerixVar.CurrBriteto.GetIKeySaveParaInfo(ref tmpDict5);
+						tmpS3=cmbIKeySavePara.Text;
+						tmpvSavePara =GlobalCmnDalnerixVar.DictCaption2Value(tmpS3 , tmpDict5 ,ref tmpvIdx);
+						if (tmpvIdx != 1)
 						{
-							tmpIsErrOcc_22kk01ki0050 = true;
+							tmpIsErrOcc = true;
 						}
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
-						tmpvSavePara_22kk01ki0050_Value = tmpvSavePara_22kk01ki0050;
+						tmpvSavePara_Value = tmpvSavePara;
 					}
 					
-					if (tmpvSavePara_22kk01ki0050_Value == GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString())
+					if (tmpvSavePara_Value == GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString())
 					{
-						tmpvIsErr1 = true;
 						tmpvSaveNow = true;
 					}
 					else
 					{
-						tmpvIsErr1 = false;
 						tmpvSaveNow = false;
 					}
-					if (!tmpIsErrOcc_22kk01ki0050)
+					if (!tmpIsErrOcc)
 					{
 						bool tmpvSetOk = false;
-						if (tmpvUnlockPara_22kk01ki0050_Value == GlobalConstVar.CV_IKeyUnlockParaType_01_Y.ToString())
+						if (tmpvUnlockPara_Value == GlobalConstVar.CV_IKeyUnlockParaType_01_Y.ToString())
 						{
 							tmpfBritetoGdsObj.DoActive(BRITETO.Printer.PrinterGDS.PARA_unlock_para);
 						}
-						if (tmpvValueType_22kk01ki0050 == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
+						if (tmpvValueType == GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString())
 						{
 							tmpyV1 = byte.Parse(cmbIKeyV01.Text);
-							tmpvSetOk = Command_Key__SetVal( byte.Parse(tmpvValueXX_22kk01ki0050) , short.Parse(tmpyKey) , tmpyV1 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1);
+							tmpvSetOk = Command_Key__SetVal( byte.Parse(tmpvArea) , short.Parse(tmpyKey) , tmpyV1 , tmpfBritetoObj , tmpfBritetoGdsObj , tmpfCommandKey ,ref tmpyTip1);
 							if (tmpvSaveNow)
 							{
 								tmpvSetOk = tmpfCommandKey.DevReadSetKeyRes( short.Parse(tmpyKey) , tmpvCanRead ,ref tmpSKR1) && tmpvSetOk;
 							}
 						}
 						
-						if (tmpvSavePara_22kk01ki0050_Value == GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString())
+						if (tmpvSavePara_Value == GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString())
 						{
 							GlobalDalnerixVar.ClearReadBuffer(tmpfBritetoObj);
 							tmpfCommandKey.DoActive(BRITETO.Printer.PrinterGDS.DO_save_param_zone);
-							if (tmpvIsErr1)
+							if (tmpvSaveNow)
 							{
-								tmpvIsErr2 = tmpfCommandKey.DevReadDoActiveRes_DoSaveParamZone(ref tmpvState1);
+								tmpvSaveOk = tmpfCommandKey.DevReadDoActiveRes_DoSaveParamZone(ref tmpvState1);
 							}
 						}
-						GlobalCmnVar.ShowDefMsg((tmpvSetOk && (!tmpvIsErr1 || tmpvIsErr2) ? "Set Finished!" : "Set Failed!")+System.Environment.NewLine+ "IKeyCmdHexStr:"+ tmpyTip1);
+						GlobalCmnVar.ShowDefMsg((tmpvSetOk && (!tmpvSaveNow || tmpvSaveOk) ? "Set Finished!" : "Set Failed!")+System.Environment.NewLine+ "IKeyCmdHexStr:"+ tmpyTip1);
 					}
 				}
 				finally
 				{
-					if (tmpOpenTempPort_22kk01ki0064)
+					if (tmpOpenTempPort)
 					{
 						tmpfBritetoObj.ClosePort();
 					}														
@@ -780,64 +777,64 @@ namespace BRITETO.Printer
 		
 		private void DoInit1()
 		{
-			int tmpvIdx_22kk01ki0050 = 0;
-			string tmpS1_22kk01ki0050 = "";
-			string tmpS2_22kk01ki0050 = "";
+			int tmpvIdx = 0;
+			string tmpS1 = "";
+			string tmpS2 = "";
 			tabcA.SelectedTab = tabpB;
 			{
 				{
-					System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-					GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict1_22kk01ki0050);
-					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict1_22kk01ki0050 , cmbIntKey);
-					tmpS2_22kk01ki0050 = Command_Key.PARA_media_sensor.ToString();
-					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict1_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-					if (tmpvIdx_22kk01ki0050 == 1)
+					System.Collections.Generic.Dictionary<string , string> tmpDict1 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict1);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict1 , cmbIntKey);
+					tmpS2 = Command_Key.PARA_media_sensor.ToString();
+					tmpS1 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2 , tmpDict1 ,ref tmpvIdx);
+					if (tmpvIdx == 1)
 					{
-						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIntKey , tmpS1_22kk01ki0050);
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIntKey , tmpS1);
 					}
 				}
 				{
-					System.Collections.Generic.Dictionary<string , string> tmpDict2_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-					GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2_22kk01ki0050);
-					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict2_22kk01ki0050 , cmbIntKeyValueType);
-					tmpS2_22kk01ki0050 = GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString();
-					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict2_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-					if (tmpvIdx_22kk01ki0050 == 1)
+					System.Collections.Generic.Dictionary<string , string> tmpDict2 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyValueTypeInfo(ref tmpDict2);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict2 , cmbIntKeyValueType);
+					tmpS2 = GlobalConstVar.CV_IntKeyValueType_01_Byte.ToString();
+					tmpS1 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2 , tmpDict2 ,ref tmpvIdx);
+					if (tmpvIdx == 1)
 					{
-						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIntKeyValueType , tmpS1_22kk01ki0050);
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIntKeyValueType , tmpS1);
 					}
 				}
 				{
-					System.Collections.Generic.Dictionary<string , string> tmpDict3_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict3_22kk01ki0050);
-					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict3_22kk01ki0050 , cmbIKeyArea);
-					tmpS2_22kk01ki0050 = GlobalConstVar.Area_0_Factory.ToString();
-					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict3_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-					if (tmpvIdx_22kk01ki0050 == 1)
+					System.Collections.Generic.Dictionary<string , string> tmpDict3 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyAreaInfo(ref tmpDict3);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict3 , cmbIKeyArea);
+					tmpS2 = GlobalConstVar.Area_0_Factory.ToString();
+					tmpS1 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2 , tmpDict3 ,ref tmpvIdx);
+					if (tmpvIdx == 1)
 					{
-						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeyArea , tmpS1_22kk01ki0050);
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeyArea , tmpS1);
 					}
 				}
 				{
-					System.Collections.Generic.Dictionary<string , string> tmpDict4_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyUnlockParaInfo(ref tmpDict4_22kk01ki0050);
-					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict4_22kk01ki0050 , cmbIKeyUnlockPara);
-					tmpS2_22kk01ki0050 = GlobalConstVar.CV_IKeyUnlockParaType_01_Y.ToString();
-					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict4_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-					if (tmpvIdx_22kk01ki0050 == 1)
+					System.Collections.Generic.Dictionary<string , string> tmpDict4 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeyUnlockParaInfo(ref tmpDict4);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict4 , cmbIKeyUnlockPara);
+					tmpS2 = GlobalConstVar.CV_IKeyUnlockParaType_01_Y.ToString();
+					tmpS1 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2 , tmpDict4 ,ref tmpvIdx);
+					if (tmpvIdx == 1)
 					{
-						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeyUnlockPara , tmpS1_22kk01ki0050);
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeyUnlockPara , tmpS1);
 					}
 				}
 				{
-					System.Collections.Generic.Dictionary<string , string> tmpDict5_22kk01ki0050 = new System.Collections.Generic.Dictionary<string , string>();
-					GlobalCmnDalnerixVar.CurrBriteto.GetIKeySaveParaInfo(ref tmpDict5_22kk01ki0050);
-					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict5_22kk01ki0050 , cmbIKeySavePara);
-					tmpS2_22kk01ki0050 = GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString();
-					tmpS1_22kk01ki0050 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2_22kk01ki0050 , tmpDict5_22kk01ki0050 ,ref tmpvIdx_22kk01ki0050);
-					if (tmpvIdx_22kk01ki0050 == 1)
+					System.Collections.Generic.Dictionary<string , string> tmpDict5 = new System.Collections.Generic.Dictionary<string , string>();
+					GlobalCmnDalnerixVar.CurrBriteto.GetIKeySaveParaInfo(ref tmpDict5);
+					GlobalCmnDalnerixVar.SetComboBoxItemsByDict(tmpDict5 , cmbIKeySavePara);
+					tmpS2 = GlobalConstVar.CV_IKeySaveParaType_01_Y.ToString();
+					tmpS1 = GlobalCmnDalnerixVar.DictValue2Caption(tmpS2 , tmpDict5 ,ref tmpvIdx);
+					if (tmpvIdx == 1)
 					{
-						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeySavePara , tmpS1_22kk01ki0050);
+						GlobalCmnDalnerixVar.SetComboBoxItemByText(cmbIKeySavePara , tmpS1);
 					}
 				}
 			}
@@ -942,20 +939,20 @@ namespace BRITETO.Printer
 
 		private void cmbIntKey_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int tmpvIdx_22kk01ki0114 = 0;
-			string tmpValue1_22kk01ki0114 = "";
-			string tmpCaption1_22kk01ki0114 = "";
+			int tmpvIdx = 0;
+			string tmpValue1 = "";
+			string tmpCaption1 = "";
 
 			{
-				System.Collections.Generic.Dictionary<string , string> tmpDict1_22kk01ki0114 = new System.Collections.Generic.Dictionary<string , string>();
-				GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict1_22kk01ki0114);
-				tmpCaption1_22kk01ki0114=cmbIntKey.Text;
-				tmpValue1_22kk01ki0114 =GlobalCmnDalnerixVar.DictCaption2Value(tmpCaption1_22kk01ki0114 , tmpDict1_22kk01ki0114 ,ref tmpvIdx_22kk01ki0114);
-				if (tmpvIdx_22kk01ki0114 != 1)
+				System.Collections.Generic.Dictionary<string , string> tmpDict1 = new System.Collections.Generic.Dictionary<string , string>();
+				GlobalCmnDalnerixVar.CurrBriteto.GetIntKeyInfo(ref tmpDict1);
+				tmpCaption1=cmbIntKey.Text;
+				tmpValue1 =GlobalCmnDalnerixVar.DictCaption2Value(tmpCaption1 , tmpDict1 ,ref tmpvIdx);
+				if (tmpvIdx != 1)
 				{
 					return ;
 				}
-				edtIKeyK01.Text=tmpValue1_22kk01ki0114;
+				edtIKeyK01.Text=tmpValue1;
 			}
 			
 		}
@@ -975,28 +972,28 @@ namespace BRITETO.Printer
 			{
 				return ;
 			}
-			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
-			bool tmpOpenTempPort_22kk01ki0064 = false;
+			bool tmpIsOpenPort = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort = false;
 			try
 			{
 				try
 				{
-					if (!tmpIsOpenPort_22kk01ki0064)
+					if (!tmpIsOpenPort)
 					{
-						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpOpenTempPort = true;
 						tmpfBritetoObj.OpenPort();
 					}
 					
-					bool tmpIsErrOcc_22kk01ki0050 = false;
-					tmpIsErrOcc_22kk01ki0050=!tmpfBritetoGdsObj.SetVal(BRITETO.Printer.PrinterGDS.PARA_manu_id , txtManuId.Text);
-					if (tmpIsErrOcc_22kk01ki0050)
+					bool tmpIsErrOcc = false;
+					tmpIsErrOcc=!tmpfBritetoGdsObj.SetVal(BRITETO.Printer.PrinterGDS.PARA_manu_id , txtManuId.Text);
+					if (tmpIsErrOcc)
 					{
 						GlobalCmnVar.ShowDefMsg("Set Failed!");
 					}
 				}
 				finally
 				{
-					if (tmpOpenTempPort_22kk01ki0064)
+					if (tmpOpenTempPort)
 					{
 						tmpfBritetoObj.ClosePort();
 					}														
@@ -1019,15 +1016,15 @@ namespace BRITETO.Printer
 			{
 				return ;
 			}
-			bool tmpIsOpenPort_22kk01ki0064 = tmpfBritetoObj.IsPortOpen;
-			bool tmpOpenTempPort_22kk01ki0064 = false;
+			bool tmpIsOpenPort = tmpfBritetoObj.IsPortOpen;
+			bool tmpOpenTempPort = false;
 			try
 			{
 				try
 				{
-					if (!tmpIsOpenPort_22kk01ki0064)
+					if (!tmpIsOpenPort)
 					{
-						tmpOpenTempPort_22kk01ki0064 = true;
+						tmpOpenTempPort = true;
 						tmpfBritetoObj.OpenPort();
 					}
 					
@@ -1047,7 +1044,7 @@ namespace BRITETO.Printer
 				}
 				finally
 				{
-					if (tmpOpenTempPort_22kk01ki0064)
+					if (tmpOpenTempPort)
 					{
 						tmpfBritetoObj.ClosePort();
 					}														
