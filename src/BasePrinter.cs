@@ -30,7 +30,7 @@ namespace BRITETO.Printer
                 return false;
             }
 
-            int FileNumber = 0;
+            int packageNumber = 0;
             int downloadCount = 0;
             int packageSize = 1024;
             string fileTitle;
@@ -40,10 +40,10 @@ namespace BRITETO.Printer
             UInt16 crc16Check;
 
             //总共已经下载大小
-            long TotalDoned = 0;
+            long TotalDone = 0;
 
-            byte[] handShakeZZZ; //握手指令
-            byte[] sendBuffer128 = new byte[128]; //文件二进制内容包
+            byte[] handShake; //握手指令
+            byte[] dataBuffer = new byte[128]; //文件二进制内容包
             byte[] sendBuffer133 = new byte[133]; //传送开始包
             byte[] sendBuffer1029 = new byte[1029];//传送文件包
             byte[] tempBytes;
@@ -55,13 +55,13 @@ namespace BRITETO.Printer
 
             fileTitle = System.IO.Path.GetFileName(fileName);
 
-            using (FileStream foreachFS = new System.IO.FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read))
+            using (FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read))
             {
                 //计算分包数
-                downloadCount += Convert.ToInt32(Math.Ceiling(Convert.ToDouble(foreachFS.Length) / Convert.ToDouble(packageSize)));
+                downloadCount += Convert.ToInt32(Math.Ceiling(Convert.ToDouble(fs.Length) / Convert.ToDouble(packageSize)));
 
-                totalFileSize += foreachFS.Length;
-                foreachFS.Close();
+                totalFileSize += fs.Length;
+                fs.Close();
             }
 
             e.EventType = DownloadNoticeEventType.CountPackets;
@@ -88,12 +88,12 @@ namespace BRITETO.Printer
                 this.FireDownloadEvent(e);
 
                 //C打开设备 Z进入升级模式
-                handShakeZZZ = GlobalConst.DFU_YModemUSB_TSPL.Contains("," + this.ModelName + ",") ? System.Text.Encoding.GetEncoding("ASCII").GetBytes("ZZZDFUMODE\n\r") : new byte[] { 0x1d, 0x75, 0x55, 0xaa };
-                currentPort.WriteData(handShakeZZZ, 0, handShakeZZZ.Length);
+                handShake = GlobalConst.DFU_YModemUSB_TSPL.Contains("," + this.ModelName + ",") ? System.Text.Encoding.GetEncoding("ASCII").GetBytes("ZZZDFUMODE\n\r") : new byte[] { 0x1d, 0x75, 0x55, 0xaa };
+                currentPort.WriteData(handShake, 0, handShake.Length);
                 PublicFunction.delay(8000);
                 currentPort.OpenPort();
-                handShakeZZZ = new byte[] { 0x31 };
-                currentPort.WriteData(handShakeZZZ, 0, handShakeZZZ.Length);
+                handShake = new byte[] { 0x31 };
+                currentPort.WriteData(handShake, 0, handShake.Length);
                 System.Threading.Thread.Sleep(500);
                 readBuffer = new byte[1];
                 currentPort.ReadData(readBuffer, 0, readBuffer.Length);
@@ -111,22 +111,22 @@ namespace BRITETO.Printer
 
                 for (int i = 0; i < tempBytes.Length; i++)
                 {
-                    sendBuffer128[i] = tempBytes[i];
+                    dataBuffer[i] = tempBytes[i];
                 }
 
                 tempBytes = System.Text.Encoding.GetEncoding("ASCII").GetBytes(totalFileSize.ToString());
 
                 for (int i = 0; i < tempBytes.Length; i++)
                 {
-                    sendBuffer128[fileTitle.Length + 1 + i] = tempBytes[i];
+                    dataBuffer[fileTitle.Length + 1 + i] = tempBytes[i];
                 }
 
-                for (int i = 0; i < sendBuffer128.Length; i++)
+                for (int i = 0; i < dataBuffer.Length; i++)
                 {
-                    sendBuffer133[3 + i] = sendBuffer128[i];
+                    sendBuffer133[3 + i] = dataBuffer[i];
                 }
 
-                crc16Check = swap16(crc16(sendBuffer128, (UInt16)sendBuffer128.Length));
+                crc16Check = swap16(crc16(dataBuffer, (UInt16)dataBuffer.Length));
 
                 ByteArrayUtility.UInt16ToByteArray(crc16Check, sendBuffer133, 131);
 
@@ -194,28 +194,28 @@ namespace BRITETO.Printer
                         {
                             sectorSize = RemainingSize;
                         }
-                        sendBuffer128 = new byte[1024];
+                        dataBuffer = new byte[packageSize];
                         //填充为FF
                         for (UInt16 j = 0; j < sendBuffer1029.Length; j++)
                         {
                             sendBuffer1029[j] = 0xFF;
                         }
                         sendBuffer1029[0] = 2;
-                        sendBuffer1029[1] = (byte)(++FileNumber);
-                        sendBuffer1029[2] = (byte)(255 - FileNumber);
+                        sendBuffer1029[1] = (byte)(++packageNumber);
+                        sendBuffer1029[2] = (byte)(255 - packageNumber);
 
                         if (sectorSize > 0)
                         {
-                            readFS.Read(sendBuffer128, 0, sectorSize);
+                            readFS.Read(dataBuffer, 0, sectorSize);
                         }
                         //填充数据
-                        for (UInt16 j = 0; j < sendBuffer128.Length; j++)
+                        for (UInt16 j = 0; j < dataBuffer.Length; j++)
                         {
-                            sendBuffer1029[j + 3] = sendBuffer128[j];
+                            sendBuffer1029[j + 3] = dataBuffer[j];
                         }
 
 
-                        crc16Check = swap16(crc16(sendBuffer128, (UInt16)sendBuffer128.Length));
+                        crc16Check = swap16(crc16(dataBuffer, (UInt16)dataBuffer.Length));
                         ByteArrayUtility.UInt16ToByteArray(crc16Check, sendBuffer1029, 1027);
 
                         failCount = 0;
@@ -247,7 +247,7 @@ namespace BRITETO.Printer
                                     throw new ProvideBase.ExceptionData(PrinterConfigure.ResourceMine.ReadDataNotSucess, ProvideBase.ExceptionAction.All);
                                 }
                             }
-                            catch (System.Exception e1)
+                            catch (System.Exception)
                             {
                                 comResult = false;
                             }
@@ -263,11 +263,11 @@ namespace BRITETO.Printer
                         }
 
                         DoneSize += sectorSize;
-                        TotalDoned += sectorSize;
+                        TotalDone += sectorSize;
                         e.EventType = DownloadNoticeEventType.CompleteOnePacket;
                         e.CurrentFilePackageNo = i;
                         e.CurrentDownloadSize = DoneSize;
-                        e.TotalDownloadedSize = TotalDoned;
+                        e.TotalDownloadedSize = TotalDone;
                         e.TotalDownloadedPackageCount += 1;
 
                         FireDownloadEvent(e);
@@ -288,22 +288,22 @@ namespace BRITETO.Printer
 
                     System.Threading.Thread.Sleep(200);
                     //发送传输结束包
-                    sendBuffer128 = new byte[128];
+                    dataBuffer = new byte[128];
                     sendBuffer133 = new byte[133];
                     sendBuffer133[0] = 0x01;
                     sendBuffer133[1] = 0x00;
                     sendBuffer133[2] = 0xFF;
-                    for (UInt16 j = 0; j < sendBuffer128.Length; j++)
+                    for (UInt16 j = 0; j < dataBuffer.Length; j++)
                     {
-                        sendBuffer128[j] = 0x00;
+                        dataBuffer[j] = 0x00;
                     }
 
-                    for (UInt16 j = 0; j < sendBuffer128.Length; j++)
+                    for (UInt16 j = 0; j < dataBuffer.Length; j++)
                     {
-                        sendBuffer133[j + 3] = sendBuffer128[j];
+                        sendBuffer133[j + 3] = dataBuffer[j];
                     }
 
-                    crc16Check = swap16(crc16(sendBuffer128, (UInt16)sendBuffer128.Length));
+                    crc16Check = swap16(crc16(dataBuffer, (UInt16)dataBuffer.Length));
                     ByteArrayUtility.UInt16ToByteArray(crc16Check, sendBuffer133, 131);
 
                     currentPort.WriteData(sendBuffer133, 0, sendBuffer133.Length);
@@ -332,7 +332,7 @@ namespace BRITETO.Printer
                 if (!CancelCommunication)
                 {
                     e.EventType = DownloadNoticeEventType.Error;
-                    e.ErrorMessage = ex is ProvideBase.ExceptionData ? ((ProvideBase.ExceptionData)ex).Message : ex.Message;
+                    e.ErrorMessage = ex.Message;
                     e.OccuredException = ex;
                     this.FireDownloadEvent(e);
 
@@ -357,7 +357,7 @@ namespace BRITETO.Printer
             return comResult;
         }
 
-        public bool ar98k(string fileName, byte[] EW)
+        public bool ar98k(string fileName, byte[] extraBytes)
         {
             DownloadNoticeEventArgs e = new DownloadNoticeEventArgs();
             if (string.IsNullOrEmpty(fileName) || !System.IO.File.Exists(fileName))
@@ -370,7 +370,7 @@ namespace BRITETO.Printer
                 return false;
             }
 
-            int FileNumber = 0;
+            int packageNumber = 0;
             int downloadCount = 0;
             int packageSize = 1024;
             string fileTitle;
@@ -380,9 +380,9 @@ namespace BRITETO.Printer
             UInt16 crc16Check;
 
             //总共已经下载大小
-            long TotalDoned = 0;
+            long TotalDone = 0;
 
-            byte[] sendBuffer128 = new byte[128]; //文件二进制内容包
+            byte[] dataBuffer = new byte[128]; //文件二进制内容包
             byte[] sendBuffer133 = new byte[133]; //传送开始包
             byte[] sendBuffer1029 = new byte[1029];//传送文件包
             byte[] tempBytes;
@@ -394,12 +394,12 @@ namespace BRITETO.Printer
 
             fileTitle = System.IO.Path.GetFileName(fileName);
 
-            using (FileStream foreachFS = new System.IO.FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read))
+            using (FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read))
             {
                 //计算分包数
-                downloadCount += Convert.ToInt32(Math.Ceiling(Convert.ToDouble(foreachFS.Length) / Convert.ToDouble(packageSize)));
+                downloadCount += Convert.ToInt32(Math.Ceiling(Convert.ToDouble(fs.Length) / Convert.ToDouble(packageSize)));
 
-                totalFileSize += foreachFS.Length;
+                totalFileSize += fs.Length;
             }
 
             e.EventType = DownloadNoticeEventType.CountPackets;
@@ -437,7 +437,7 @@ namespace BRITETO.Printer
 
                 for (int i = 0; i < tempBytes.Length; i++)
                 {
-                    sendBuffer128[i] = tempBytes[i];
+                    dataBuffer[i] = tempBytes[i];
                 }
 
                 int dataBegin = tempBytes.Length + 1;
@@ -445,22 +445,22 @@ namespace BRITETO.Printer
 
                 for (int i = 0; i < tempBytes.Length; i++)
                 {
-                    sendBuffer128[fileTitle.Length + 1 + i] = tempBytes[i];
+                    dataBuffer[fileTitle.Length + 1 + i] = tempBytes[i];
                 }
 
                 dataBegin += tempBytes.Length + 1;
 
-                for (int i = 0; i < EW.Length; i++)
+                for (int i = 0; i < extraBytes.Length; i++)
                 {
-                    sendBuffer128[dataBegin + i] = EW[i];
+                    dataBuffer[dataBegin + i] = extraBytes[i];
                 }
 
-                for (int i = 0; i < sendBuffer128.Length; i++)
+                for (int i = 0; i < dataBuffer.Length; i++)
                 {
-                    sendBuffer133[3 + i] = sendBuffer128[i];
+                    sendBuffer133[3 + i] = dataBuffer[i];
                 }
 
-                crc16Check = swap16(crc16(sendBuffer128, (UInt16)sendBuffer128.Length));
+                crc16Check = swap16(crc16(dataBuffer, (UInt16)dataBuffer.Length));
 
                 ByteArrayUtility.UInt16ToByteArray(crc16Check, sendBuffer133, 131);
 
@@ -527,28 +527,28 @@ namespace BRITETO.Printer
                         {
                             sectorSize = RemainingSize;
                         }
-                        sendBuffer128 = new byte[1024];
+                        dataBuffer = new byte[packageSize];
                         //填充为FF
                         for (UInt16 j = 0; j < sendBuffer1029.Length; j++)
                         {
                             sendBuffer1029[j] = 0xFF;
                         }
                         sendBuffer1029[0] = 2;
-                        sendBuffer1029[1] = (byte)(++FileNumber);
-                        sendBuffer1029[2] = (byte)(255 - FileNumber);
+                        sendBuffer1029[1] = (byte)(++packageNumber);
+                        sendBuffer1029[2] = (byte)(255 - packageNumber);
 
                         if (sectorSize > 0)
                         {
-                            readFS.Read(sendBuffer128, 0, sectorSize);
+                            readFS.Read(dataBuffer, 0, sectorSize);
                         }
                         //填充数据
-                        for (UInt16 j = 0; j < sendBuffer128.Length; j++)
+                        for (UInt16 j = 0; j < dataBuffer.Length; j++)
                         {
-                            sendBuffer1029[j + 3] = sendBuffer128[j];
+                            sendBuffer1029[j + 3] = dataBuffer[j];
                         }
 
 
-                        crc16Check = swap16(crc16(sendBuffer128, (UInt16)sendBuffer128.Length));
+                        crc16Check = swap16(crc16(dataBuffer, (UInt16)dataBuffer.Length));
                         ByteArrayUtility.UInt16ToByteArray(crc16Check, sendBuffer1029, 1027);
 
                         failCount = 0;
@@ -580,7 +580,7 @@ namespace BRITETO.Printer
                                     throw new ProvideBase.ExceptionData(PrinterConfigure.ResourceMine.ReadDataNotSucess, ProvideBase.ExceptionAction.All);
                                 }
                             }
-                            catch (System.Exception e1)
+                            catch (System.Exception)
                             {
                                 comResult = false;
                             }
@@ -596,11 +596,11 @@ namespace BRITETO.Printer
                         }
 
                         DoneSize += sectorSize;
-                        TotalDoned += sectorSize;
+                        TotalDone += sectorSize;
                         e.EventType = DownloadNoticeEventType.CompleteOnePacket;
                         e.CurrentFilePackageNo = i;
                         e.CurrentDownloadSize = DoneSize;
-                        e.TotalDownloadedSize = TotalDoned;
+                        e.TotalDownloadedSize = TotalDone;
                         e.TotalDownloadedPackageCount += 1;
 
                         FireDownloadEvent(e);
@@ -621,22 +621,22 @@ namespace BRITETO.Printer
 
                     System.Threading.Thread.Sleep(30);
                     //发送传输结束包
-                    sendBuffer128 = new byte[128];
+                    dataBuffer = new byte[128];
                     sendBuffer133 = new byte[133];
                     sendBuffer133[0] = 0x01;
                     sendBuffer133[1] = 0x00;
                     sendBuffer133[2] = 0xFF;
-                    for (UInt16 j = 0; j < sendBuffer128.Length; j++)
+                    for (UInt16 j = 0; j < dataBuffer.Length; j++)
                     {
-                        sendBuffer128[j] = 0x00;
+                        dataBuffer[j] = 0x00;
                     }
 
-                    for (UInt16 j = 0; j < sendBuffer128.Length; j++)
+                    for (UInt16 j = 0; j < dataBuffer.Length; j++)
                     {
-                        sendBuffer133[j + 3] = sendBuffer128[j];
+                        sendBuffer133[j + 3] = dataBuffer[j];
                     }
 
-                    crc16Check = swap16(crc16(sendBuffer128, (UInt16)sendBuffer128.Length));
+                    crc16Check = swap16(crc16(dataBuffer, (UInt16)dataBuffer.Length));
                     ByteArrayUtility.UInt16ToByteArray(crc16Check, sendBuffer133, 131);
 
                     currentPort.WriteData(sendBuffer133, 0, sendBuffer133.Length);
@@ -665,7 +665,7 @@ namespace BRITETO.Printer
                 if (!CancelCommunication)
                 {
                     e.EventType = DownloadNoticeEventType.Error;
-                    e.ErrorMessage = ex is ProvideBase.ExceptionData ? ((ProvideBase.ExceptionData)ex).Message : ex.Message;
+                    e.ErrorMessage = ex.Message;
                     e.OccuredException = ex;
                     this.FireDownloadEvent(e);
 
@@ -705,17 +705,17 @@ namespace BRITETO.Printer
 
             //计算下载分包数量
             int downloadCount = 0;
-            long ttlFileLenght = 0;
+            long ttlFileLength = 0;
             int packageSize = 1024;
             long ttlDownloadedSize = 0;
             using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read))
             {
                 downloadCount += Convert.ToInt32(Math.Ceiling(Convert.ToDouble(fs.Length) / Convert.ToDouble(packageSize)));
-                ttlFileLenght += fs.Length;
+                ttlFileLength += fs.Length;
             }
             e.EventType = DownloadNoticeEventType.CountPackets;
             e.FileCount = 1;
-            e.TotalFileSize = ttlFileLenght;
+            e.TotalFileSize = ttlFileLength;
             e.TotalPackageCount = downloadCount;
             this.FireDownloadEvent(e);
 
@@ -771,7 +771,7 @@ namespace BRITETO.Printer
                         {
                            recvCount = ReadData(ref readBuffer, 0, 2);
                         }
-                        catch(TimeoutException eTeo)
+                        catch(TimeoutException)
                         {}
                         if (recvCount == 2)
                         {
@@ -812,7 +812,7 @@ namespace BRITETO.Printer
                 sendBuffer[3] = 0xaa;
                 for (int i = 4; i < FILEFLAGSIZE; i++)
                 {
-                    sendBuffer[i] = (byte)(0);
+                    sendBuffer[i] = 0;
                 }
                 readBuffer = new byte[FILEFLAGSIZE];
 
@@ -913,12 +913,11 @@ namespace BRITETO.Printer
                                     tmpNumber = 0;
                                     try
                                     {
-                                        tmpNumber=0;
                                         tmpNumber += currentPort.ReadData(readBuffer, readNumber, getSize);
                                         readNumber += tmpNumber;
                                         getSize -= tmpNumber;
                                     }
-                                    catch (TimeoutException inEx)
+                                    catch (TimeoutException)
                                     {
 
                                     }
@@ -1001,7 +1000,7 @@ namespace BRITETO.Printer
                 if (!CancelCommunication)
                 {
                     e.EventType = DownloadNoticeEventType.Error;
-                    e.ErrorMessage = ex is ProvideBase.ExceptionData ? ((ProvideBase.ExceptionData)ex).Message : ex.Message;
+                    e.ErrorMessage = ex.Message;
                     e.OccuredException = ex;
                     FireDownloadEvent(e);
 
