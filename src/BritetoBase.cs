@@ -339,13 +339,7 @@ namespace BRITETO.Printer
         /// </summary>
         public bool CharIsOkForBtName_ASC2From033To126(char tmpfChar)
         {
-            bool rc = false;
-
-
-            rc = GlobalCmnVar.CharIsOkForASC2From033To126(tmpfChar);
-
-
-            return rc;
+            return GlobalCmnVar.CharIsOkForASC2From033To126(tmpfChar);
         }
 
 
@@ -356,13 +350,7 @@ namespace BRITETO.Printer
         /// </summary>
         public bool CharIsOkForBtPwd(char tmpfChar)
         {
-            bool rc = false;
-
-
-            rc = GlobalCmnVar.CharIsOkForNum(tmpfChar);
-
-
-            return rc;
+            return GlobalCmnVar.CharIsOkForNum(tmpfChar);
         }
 
         /// <summary>
@@ -370,13 +358,7 @@ namespace BRITETO.Printer
         /// </summary>
         public bool CharIsOkForBtPwd_Number(char tmpfChar)
         {
-            bool rc = false;
-
-
-            rc = GlobalCmnVar.CharIsOkForNumber(tmpfChar);
-
-
-            return rc;
+            return GlobalCmnVar.CharIsOkForNumber(tmpfChar);
         }
 
 
@@ -461,13 +443,7 @@ namespace BRITETO.Printer
         /// </summary>
         public string GetWifiSwitchValue_01_On()
         {
-            string rc = "";
-
-
-            rc = "1";
-
-
-            return rc;
+            return "1";
         }
 
         /// <summary>
@@ -549,13 +525,7 @@ namespace BRITETO.Printer
         /// </summary>
         public string GetPaperNearDetectValue_01_On()
         {
-            string rc = "";
-
-
-            rc = "1";
-
-
-            return rc;
+            return "1";
         }
 
         /// <summary>
@@ -1602,10 +1572,7 @@ namespace BRITETO.Printer
         /// </summary>
         public string GetBritetoNameFromSelLbT(string tmpvSel)
         {
-            string rtStr = "";
-            rtStr = tmpvSel.Split('|')[0].Trim();
-
-            return rtStr;
+            return tmpvSel.Split('|')[0].Trim();
         }
 
 
